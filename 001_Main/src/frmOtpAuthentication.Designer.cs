@@ -35,6 +35,7 @@ namespace Main
             this.label1 = new System.Windows.Forms.Label();
             this.btnok = new System.Windows.Forms.Button();
             this.btnclose = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.chkftpbackup = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -178,6 +179,7 @@ namespace Main
             // 
             this.chkundosett.AutoSize = true;
             this.chkundosett.Location = new System.Drawing.Point(156, 119);
+            this.chkundosett.Enabled = false;
             this.chkundosett.Name = "chkundosett";
             this.chkundosett.Size = new System.Drawing.Size(151, 21);
             this.chkundosett.TabIndex = 5;
@@ -188,6 +190,7 @@ namespace Main
             // 
             this.chkbillreprint.AutoSize = true;
             this.chkbillreprint.Location = new System.Drawing.Point(156, 95);
+            this.chkbillreprint.Enabled = false;
             this.chkbillreprint.Name = "chkbillreprint";
             this.chkbillreprint.Size = new System.Drawing.Size(116, 21);
             this.chkbillreprint.TabIndex = 4;
@@ -198,6 +201,7 @@ namespace Main
             // 
             this.chkbillcancel.AutoSize = true;
             this.chkbillcancel.Location = new System.Drawing.Point(156, 71);
+            this.chkbillcancel.Enabled = false;
             this.chkbillcancel.Name = "chkbillcancel";
             this.chkbillcancel.Size = new System.Drawing.Size(112, 21);
             this.chkbillcancel.TabIndex = 3;
@@ -208,6 +212,7 @@ namespace Main
             // 
             this.chkbillmodify.AutoSize = true;
             this.chkbillmodify.Location = new System.Drawing.Point(156, 45);
+            this.chkbillmodify.Enabled = false;
             this.chkbillmodify.Name = "chkbillmodify";
             this.chkbillmodify.Size = new System.Drawing.Size(115, 21);
             this.chkbillmodify.TabIndex = 2;
@@ -255,6 +260,17 @@ namespace Main
             this.btnclose.UseVisualStyleBackColor = true;
             this.btnclose.Click += new System.EventHandler(this.btnclose_Click);
             // 
+            // button1
+            // 
+            this.button1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.button1.Location = new System.Drawing.Point(57, 435);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(75, 32);
+            this.button1.TabIndex = 5;
+            this.button1.Text = "Unlock";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
             // chkftpbackup
             // 
             this.chkftpbackup.AutoSize = true;
@@ -274,6 +290,7 @@ namespace Main
             this.ClientSize = new System.Drawing.Size(444, 479);
             this.Controls.Add(this.chkftpbackup);
             this.Controls.Add(this.btnclose);
+            this.Controls.Add(this.button1);
             this.Controls.Add(this.btnok);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.chkActivate);
@@ -298,6 +315,7 @@ namespace Main
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnok;
         private System.Windows.Forms.Button btnclose;
+        private System.Windows.Forms.Button button1;
         private System.Windows.Forms.CheckBox chkundosett;
         private System.Windows.Forms.CheckBox chkbillreprint;
         private System.Windows.Forms.TextBox txtBranch;

@@ -9,7 +9,7 @@ namespace NetErpDll
     /// <summary>
     /// What the screens call through global.objmain.
     /// </summary>
-    public interface iErpDll
+    public partial interface iErpDll
     {
         void UpdateTables();
     }
