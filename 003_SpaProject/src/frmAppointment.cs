@@ -405,15 +405,16 @@ namespace SpaProject
                         }
 
                         // Candidates are tried in query order. The first one to pass the roster,
-                        // skill and overlap checks gets the row, and break stops the search.
+                        // skill and overlap checks gets the row at this slot, and the search for
+                        // the row stops there.
                         foreach (DataRow rowemp in dsemp.Tables[0].Rows)
                         {
                             // check availability
-                            bool blankemp= CheckEmpAvailable(rowemp[0].ToString(), dtbook.Value, cbotime.Items[j].ToString(), grd.Rows[i].Cells[6].FormattedValue.ToString());
+                            bool blankemp= CheckEmpAvailable(rowemp["userid"].ToString(), dtbook.Value, cbotime.Items[j].ToString(), grd.Rows[i].Cells[6].FormattedValue.ToString());
                             if (blankemp)
                             {
                                 //chk emp service
-                                DataSet dscat = GetDatasetParam("Select * from spa_emp_service where userid=@userid and id=@id and Status=1", new SqlParameter("@userid", rowemp[0].ToString()), new SqlParameter("@id", grd.Rows[i].Cells[0].FormattedValue.ToString()));
+                                DataSet dscat = GetDatasetParam("Select * from spa_emp_service where userid=@userid and id=@id and Status=1", new SqlParameter("@userid", rowemp["userid"].ToString()), new SqlParameter("@id", grd.Rows[i].Cells[0].FormattedValue.ToString()));
                                 // Only technicians with an active spa_emp_service row for this
                                 // service ID qualify.
                                 if (dscat.Tables[0].Rows.Count > 0)
@@ -430,10 +431,10 @@ namespace SpaProject
                                     // 30 minutes covers 10:00–10:29, so a new 10:30 start is free,
                                     // but 09:45 for 15 minutes ends at 10:00 and clashes. Lines of
                                     // appointments cancelled for that date are ignored.
-                                    DataSet ds1 = GetDatasetParam("Select * from SPA_Appointment_Trn where Beautician=@userid and DT='" + dtbook.Value.ToString("yyyy/MM/dd") + "' and ('" + cbotime.Items[j].ToString()  + "' between Start_Time    and DateAdd(n,Duration-1, Start_Time) or '" + et  + "' between Start_Time and DateAdd(n,Duration-1, Start_Time)) and App_No not in(select App_No from Spa_Appointment where status='C' and App_Date='" + dtbook.Value.ToString("yyyy/MM/dd") + "')", new SqlParameter("@userid", rowemp[0].ToString()));
+                                    DataSet ds1 = GetDatasetParam("Select * from SPA_Appointment_Trn where Beautician=@userid and DT='" + dtbook.Value.ToString("yyyy/MM/dd") + "' and ('" + cbotime.Items[j].ToString()  + "' between Start_Time    and DateAdd(n,Duration-1, Start_Time) or '" + et  + "' between Start_Time and DateAdd(n,Duration-1, Start_Time)) and App_No not in(select App_No from Spa_Appointment where status='C' and App_Date='" + dtbook.Value.ToString("yyyy/MM/dd") + "')", new SqlParameter("@userid", rowemp["userid"].ToString()));
                                     if (ds1.Tables[0].Rows.Count == 0)
                                     {
-                                        grd.Rows[i].Cells[4].Value = findbeauticianname(rowemp[0].ToString());
+                                        grd.Rows[i].Cells[4].Value = findbeauticianname(rowemp["userid"].ToString());
                                         grd.Rows[i].Cells[5].Value = cbotime.Items[j].ToString();
                                         break;
                                     }
@@ -441,6 +442,8 @@ namespace SpaProject
                             }
                             
                         }
+                        // A placed row takes no later slot.
+                        if (grd.Rows[i].Cells[5].FormattedValue.ToString() != "") break;
 
                   }
                 }

@@ -103,7 +103,7 @@ namespace CrystalDecisions.Windows.Forms
             foreach (DataTable table in report.DataSource.Tables)
             {
                 panel.Controls.Add(new Label { AutoSize = true, Text = (report.Name == "" ? "" : report.Name + ": ") + table.TableName });
-                panel.Controls.Add(new DataGridView { DataSource = table, ReadOnly = true, Width = 760, Height = 60 + 22 * Math.Min(table.Rows.Count, 12), AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells });
+                panel.Controls.Add(new DataGridView { DataSource = table, ReadOnly = true, Width = 760, Height = 60 + 22 * Math.Min(table.Rows.Count, 12) });
             }
         }
     }
