@@ -33,15 +33,6 @@ public class SpaMasterTests : IDisposable
 
     static void Click(Form f, int row) => Ui.Call(f, "grd_CellClick", f, new DataGridViewCellEventArgs(0, row));
 
-    /// <summary>
-    /// Shows no bill. Under Mono the Crystal stand-in's modal viewer throws while its grid is
-    /// created, and every later modal window of the test run then closes at once.
-    /// </summary>
-    class NoBillViewer : NetErpDll.ErpDll, NetErpDll.iErpDll
-    {
-        public new void showReportViewerModal(CrystalDecisions.CrystalReports.Engine.ReportDocument report) { }
-    }
-
     [Fact]
     public void CategoryGroupDecidesWhichBillListsItsItems()
     {
@@ -175,7 +166,6 @@ public class SpaMasterTests : IDisposable
         Db.Exec("insert into SPA_CONFIG(SBill_No,PBill_No,Bill_Format) values('SB001','PB001',1)");
         int product = Id("select ID from SPA_PRODUCT_MST");
         global.AppDate = new DateTime(2026, 3, 1);
-        global.objmain = new NoBillViewer();
         var f = new frmDiscountMaster();
         Ui.Call(f, "frmDiscountMaster_Load");
         Ui.Get<TextBox>(f, "txtCardType").Text = "Gold";

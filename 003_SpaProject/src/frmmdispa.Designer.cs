@@ -60,6 +60,13 @@ namespace SpaProject
             this.changeDateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolView = new System.Windows.Forms.ToolStripMenuItem();
             this.toolReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cascadeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tileVerticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tileHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.arrangeIconsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolreprint = new System.Windows.Forms.ToolStripMenuItem();
             this.toolServiceSlipPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBillReprint = new System.Windows.Forms.ToolStripMenuItem();
@@ -101,8 +108,10 @@ namespace SpaProject
             this.toolTransaction,
             this.toolDaysOperation,
             this.toolView,
-            this.toolReports});
+            this.toolReports,
+            this.windowsMenu});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.MdiWindowListItem = this.windowsMenu;
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1026, 24);
             this.menuStrip.TabIndex = 0;
@@ -113,7 +122,8 @@ namespace SpaProject
             this.toolAdmin.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolSettings,
             this.billModifyToolStripMenuItem,
-            this.billCancelToolStripMenuItem});
+            this.billCancelToolStripMenuItem,
+            this.exitToolStripMenuItem});
             this.toolAdmin.Name = "toolAdmin";
             this.toolAdmin.Size = new System.Drawing.Size(55, 20);
             this.toolAdmin.Text = "Admin";
@@ -318,6 +328,53 @@ namespace SpaProject
             this.toolReports.Name = "toolReports";
             this.toolReports.Size = new System.Drawing.Size(59, 20);
             this.toolReports.Text = "Reports";
+            // 
+            // windowsMenu
+            // 
+            this.windowsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cascadeToolStripMenuItem,
+            this.tileVerticalToolStripMenuItem,
+            this.tileHorizontalToolStripMenuItem,
+            this.arrangeIconsToolStripMenuItem,
+            this.closeAllToolStripMenuItem});
+            this.windowsMenu.Name = "windowsMenu";
+            this.windowsMenu.Text = "&Window";
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.ExitToolsStripMenuItem_Click);
+            // 
+            // cascadeToolStripMenuItem
+            // 
+            this.cascadeToolStripMenuItem.Name = "cascadeToolStripMenuItem";
+            this.cascadeToolStripMenuItem.Text = "Cascade";
+            this.cascadeToolStripMenuItem.Click += new System.EventHandler(this.CascadeToolStripMenuItem_Click);
+            // 
+            // tileVerticalToolStripMenuItem
+            // 
+            this.tileVerticalToolStripMenuItem.Name = "tileVerticalToolStripMenuItem";
+            this.tileVerticalToolStripMenuItem.Text = "Tile Vertical";
+            this.tileVerticalToolStripMenuItem.Click += new System.EventHandler(this.TileVerticalToolStripMenuItem_Click);
+            // 
+            // tileHorizontalToolStripMenuItem
+            // 
+            this.tileHorizontalToolStripMenuItem.Name = "tileHorizontalToolStripMenuItem";
+            this.tileHorizontalToolStripMenuItem.Text = "Tile Horizontal";
+            this.tileHorizontalToolStripMenuItem.Click += new System.EventHandler(this.TileHorizontalToolStripMenuItem_Click);
+            // 
+            // arrangeIconsToolStripMenuItem
+            // 
+            this.arrangeIconsToolStripMenuItem.Name = "arrangeIconsToolStripMenuItem";
+            this.arrangeIconsToolStripMenuItem.Text = "Arrange Icons";
+            this.arrangeIconsToolStripMenuItem.Click += new System.EventHandler(this.ArrangeIconsToolStripMenuItem_Click);
+            // 
+            // closeAllToolStripMenuItem
+            // 
+            this.closeAllToolStripMenuItem.Name = "closeAllToolStripMenuItem";
+            this.closeAllToolStripMenuItem.Text = "Close All";
+            this.closeAllToolStripMenuItem.Click += new System.EventHandler(this.CloseAllToolStripMenuItem_Click);
             // 
             // toolreprint
             // 
@@ -616,5 +673,12 @@ namespace SpaProject
         private ToolStripMenuItem billModifyToolStripMenuItem;
         private ToolStripMenuItem billCancelToolStripMenuItem;
         private ToolStripMenuItem appointmentReportToolStripMenuItem;
+        private ToolStripMenuItem windowsMenu;
+        private ToolStripMenuItem exitToolStripMenuItem;
+        private ToolStripMenuItem cascadeToolStripMenuItem;
+        private ToolStripMenuItem tileVerticalToolStripMenuItem;
+        private ToolStripMenuItem tileHorizontalToolStripMenuItem;
+        private ToolStripMenuItem arrangeIconsToolStripMenuItem;
+        private ToolStripMenuItem closeAllToolStripMenuItem;
     }
 }
