@@ -14,11 +14,13 @@ namespace NetErpDll
         void showSettlementMaster();
         void showUnitofMeasurement();
         void ShowConfig(Form owner);
+        void PaintBackground(Form form, PaintEventArgs e);
+        void ColorButton(Form form, Button close);
     }
 
     /// <summary>
     /// The master screens and the settings screen the menus open, and what those screens share:
-    /// their look and their database calls.
+    /// their look (which the spa's own new screens share too) and their database calls.
     /// </summary>
     public partial class ErpDll
     {
@@ -54,7 +56,7 @@ namespace NetErpDll
         }
 
         /// <summary>Fills the form's background with the form colours, top to bottom.</summary>
-        internal void PaintBackground(Form form, PaintEventArgs e)
+        public void PaintBackground(Form form, PaintEventArgs e)
         {
             // LinearGradientBrush throws on an empty rectangle, as when the form is minimised.
             try
@@ -70,7 +72,7 @@ namespace NetErpDll
         }
 
         /// <summary>Gives the form's own buttons the button colours, and close a red gradient.</summary>
-        internal void ColorButton(Form form, Button close)
+        public void ColorButton(Form form, Button close)
         {
             foreach (Control control in form.Controls)
             {

@@ -53,7 +53,7 @@ namespace NetErpDll
         public string GetUID() => uid;
 
         /// <summary>The designation (POS_EMP_MST.DESG) of the user who logged in, which the screens compare with their admin names.</summary>
-        public string GetUserAdmin() => Scalar("select DESG from POS_EMP_MST where USERID=@p0", uid);
+        public string GetUserAdmin() => Scalar("select DESG from POS_EMP_MST where USERID=@uid", new SqlParameter("@uid", uid));
 
         public string getCompName() => Scalar("select Comp_Name from POS_COMP");
 
@@ -74,7 +74,7 @@ namespace NetErpDll
         {
             if (buttonColors != null) return buttonColors;
             buttonColors = new[] { Color.White, Color.Goldenrod, Color.Black };
-            DataTable dt = Table("select BTN_BACKCOLOR1,BTN_BACKCOLOR2,BUTTON_FORECOLOR from POS_CONFIG");
+            DataTable dt = GetTable("select BTN_BACKCOLOR1,BTN_BACKCOLOR2,BUTTON_FORECOLOR from POS_CONFIG");
             foreach (DataRow r in dt.Rows)
                 for (int i = 0; i < 3; i++)
                     if (r[i] != DBNull.Value) buttonColors[i] = Color.FromArgb(Convert.ToInt32(r[i]));
@@ -91,7 +91,7 @@ namespace NetErpDll
         public string CalculateTax(string taxStruId, string amount, string discount, List<string> manualTaxes)
         {
             double net = Convert.ToDouble(amount) - Convert.ToDouble(discount);
-            DataTable dt = Table("select b.TaxName,a.CalcType,a.Factor,a.TaxOn,b.IS_MANUAL,a.TaxSrNo from POS_TAXSTRUTRN a, POS_TAXCODE b where a.TaxCodeID=b.ID and b.Status='A' and a.TaxStruID=@p0 order by a.TaxSrNo", taxStruId);
+            DataTable dt = GetTable("select b.TaxName,a.CalcType,a.Factor,a.TaxOn,b.IS_MANUAL,a.TaxSrNo from POS_TAXSTRUTRN a, POS_TAXCODE b where a.TaxCodeID=b.ID and b.Status='A' and a.TaxStruID=@id order by a.TaxSrNo", new SqlParameter("@id", taxStruId));
             Dictionary<string, double> taxes = new Dictionary<string, double>();
             StringBuilder records = new StringBuilder();
             foreach (DataRow r in dt.Rows)
@@ -115,7 +115,7 @@ namespace NetErpDll
         /// </summary>
         public double GetRoundOff(double amount)
         {
-            DataTable dt = Table("select Round_BY,Round_DBL from POS_CONFIG");
+            DataTable dt = GetTable("select Round_BY,Round_DBL from POS_CONFIG");
             double result = amount;
             foreach (DataRow r in dt.Rows)
             {
@@ -137,7 +137,7 @@ namespace NetErpDll
         {
             string[] names = new string[fields.Count];
             fields.CopyTo(names);
-            DataTable dt = Table(select.Replace(Convert.ToChar(1).ToString(), string.Join(",", names)));
+            DataTable dt = GetTable(select.Replace(Convert.ToChar(1).ToString(), string.Join(",", names)));
             for (int i = 0; i < labels.Count && i < dt.Columns.Count; i++) dt.Columns[i].Caption = labels[i].ToString();
             using (HelpForm f = new HelpForm(this, dt, title, widths))
             {
@@ -179,19 +179,10 @@ namespace NetErpDll
             return data;
         }
 
-        DataTable Table(string sql, params object[] values)
-        {
-            SqlDataAdapter da = new SqlDataAdapter(sql, new SqlConnection(ConnString));
-            for (int i = 0; i < values.Length; i++) da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            return dt;
-        }
-
         /// <summary>The last row's first field, or "".</summary>
-        string Scalar(string sql, params object[] values)
+        string Scalar(string sql, params SqlParameter[] prms)
         {
-            DataTable dt = Table(sql, values);
+            DataTable dt = GetTable(sql, prms);
             return dt.Rows.Count == 0 ? "" : dt.Rows[dt.Rows.Count - 1][0].ToString();
         }
     }

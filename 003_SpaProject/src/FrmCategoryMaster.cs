@@ -22,7 +22,7 @@ namespace SpaProject
 
         private void FrmCategoryMaster_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             fillgrid();
         }
 
@@ -97,7 +97,7 @@ namespace SpaProject
 
         private void FrmCategoryMaster_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

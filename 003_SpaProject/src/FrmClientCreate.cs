@@ -17,7 +17,7 @@ namespace SpaProject
 
         private void FrmClientCreate_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -49,7 +49,7 @@ namespace SpaProject
 
         private void FrmClientCreate_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

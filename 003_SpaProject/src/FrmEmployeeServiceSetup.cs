@@ -18,7 +18,7 @@ namespace SpaProject
 
         private void FrmEmployeeServiceSetup_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             // The services appointments book: items of every group except 'Product'.
             DataSet ds = global.GetDataset("SELECT ID,Name FROM SPA_Product_Mst where Status='A' and CATID In(Select ID From SPA_CAT_MST where Group_Name<>'Product') order by Name", "tbl");
             foreach (DataRow r in ds.Tables[0].Rows)
@@ -99,7 +99,7 @@ namespace SpaProject
 
         private void FrmEmployeeServiceSetup_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace SpaProject
             cboTech.DisplayMember = "Name";
             cboTech.ValueMember = "UserID";
             dt.Value = global.AppDate;
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             btnClear_Click(this, new EventArgs());
         }
 
@@ -270,7 +270,7 @@ namespace SpaProject
 
         private void FrmServiceSlip_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

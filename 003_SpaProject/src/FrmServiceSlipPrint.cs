@@ -18,7 +18,7 @@ namespace SpaProject
 
         private void FrmServiceSlipPrint_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             dt.Value = global.AppDate;
             fillSlip();
         }
@@ -115,7 +115,7 @@ namespace SpaProject
 
         private void FrmServiceSlipPrint_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

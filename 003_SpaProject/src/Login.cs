@@ -25,7 +25,7 @@ namespace SpaProject
 
         private void Login_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -60,7 +60,7 @@ namespace SpaProject
 
         private void Login_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

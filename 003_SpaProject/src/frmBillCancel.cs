@@ -31,7 +31,7 @@ namespace SpaProject
         private void frmBillCancel_Load(object sender, EventArgs e)
         {
             global.ResizeAllMdi(this);
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             dt.Value = global.AppDate;
             fillgrid();
         }
@@ -122,7 +122,7 @@ namespace SpaProject
 
         private void frmBillCancel_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

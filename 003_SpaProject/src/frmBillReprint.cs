@@ -17,7 +17,7 @@ namespace SpaProject
 
         private void frmBillReprint_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             dt.Value = global.AppDate;
             fillBill();
         }
@@ -59,7 +59,7 @@ namespace SpaProject
 
         private void frmBillReprint_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SpaProject
 
         private void frmCardDiscount_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 SqlDataAdapter adp = new SqlDataAdapter("Select a.Card_No,a.Card_Type,b.Disc,a.Validity from SPA_CARD_DISCOUNT a inner join SPA_DISC_CARD b on a.Card_Type=b.Card_Type where a.Client_ID=@clientid and a.Validity>=@dt", cn);
@@ -52,7 +52,7 @@ namespace SpaProject
 
         private void frmCardDiscount_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace SpaProject
 
         private void frmChangeDate_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             dtp.Value = global.AppDate;
         }
 
@@ -49,7 +49,7 @@ namespace SpaProject
 
         private void frmChangeDate_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SpaProject
 
         private void frmClientArrival_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             lblAppNo.Text = appointmentno;
             using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
@@ -58,7 +58,7 @@ namespace SpaProject
 
         private void frmClientArrival_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

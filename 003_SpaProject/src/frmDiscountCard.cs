@@ -20,7 +20,7 @@ namespace SpaProject
 
         private void frmDiscountCard_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -53,7 +53,7 @@ namespace SpaProject
 
         private void frmDiscountCard_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

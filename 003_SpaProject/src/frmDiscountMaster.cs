@@ -24,7 +24,7 @@ namespace SpaProject
 
         private void frmDiscountMaster_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             // Only items of the 'Product' group are on product bills.
             cboProduct.DataSource = global.GetDataset("SELECT ID,Name FROM SPA_Product_Mst where Status='A' and CATID In(Select ID From SPA_CAT_MST where Group_Name='Product') order by Name", "tbl").Tables[0];
             cboProduct.DisplayMember = "Name";
@@ -135,7 +135,7 @@ namespace SpaProject
 
         private void frmDiscountMaster_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

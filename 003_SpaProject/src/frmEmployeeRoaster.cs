@@ -23,7 +23,7 @@ namespace SpaProject
 
         private void frmEmployeeRoaster_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             DataSet ds = global.GetDataset("SELECT UserID,Name FROM POS_Emp_Mst where Desg='Technician' and Status='A' order by Name", "tbl");
             cboEmp.DataSource = ds.Tables[0];
             cboEmp.DisplayMember = "Name";
@@ -182,7 +182,7 @@ namespace SpaProject
 
         private void frmEmployeeRoaster_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

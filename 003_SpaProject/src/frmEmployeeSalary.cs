@@ -17,7 +17,7 @@ namespace SpaProject
 
         private void frmEmployeeSalary_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             DataSet ds = global.GetDataset("SELECT UserID,Name FROM POS_Emp_Mst where Status='A' order by Name", "tbl");
             cboEmp.DataSource = ds.Tables[0];
             cboEmp.DisplayMember = "Name";
@@ -96,7 +96,7 @@ namespace SpaProject
 
         private void frmEmployeeSalary_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

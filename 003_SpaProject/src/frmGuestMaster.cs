@@ -21,7 +21,7 @@ namespace SpaProject
 
         private void frmGuestMaster_Load(object sender, EventArgs e)
         {
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             fillgrid();
         }
 
@@ -88,7 +88,7 @@ namespace SpaProject
 
         private void frmGuestMaster_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace SpaProject
         private void frmProductMaster_Load(object sender, EventArgs e)
         {
             global.ResizeAllMdi(this);
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
             fillcombo(cboCategory, "Select ID,Name,Group_Name from SPA_CAT_MST order by Name", "Name");
             fillcombo(cboTax, "Select ID,TaxStruName from POS_TAXSTRU where Status='A'", "TaxStruName");
             fillcombo(cboUnit, "Select ID,UOM_DESC from POS_UOM_MST where Status='A'", "UOM_DESC");
@@ -154,7 +154,7 @@ namespace SpaProject
 
         private void frmProductMaster_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
         }
     }
 }

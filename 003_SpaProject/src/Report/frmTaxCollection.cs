@@ -23,7 +23,7 @@ namespace SpaProject.Report
 
         private void frmTaxCollection_Paint(object sender, PaintEventArgs e)
         {
-            Look.PaintBack(this, e);
+            global.objmain.PaintBackground(this, e);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDarkDark, 7, ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 7, ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 7, ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 7, ButtonBorderStyle.Outset);
         }
         private void frmTaxCollection_Load(object sender, EventArgs e)
@@ -32,7 +32,7 @@ namespace SpaProject.Report
             // them covers that single day.
             dateTimePicker1.Value = @global.AppDate;
             dateTimePicker2.Value = @global.AppDate;
-            Look.ColorButtons(this, btnClose);
+            global.objmain.ColorButton(this, btnClose);
         }
 
         private void btnShow_Click(object sender, EventArgs e)
