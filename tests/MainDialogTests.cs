@@ -13,7 +13,7 @@ public class MainDialogTests
         Db.Exec("delete from POS_CONFIG");
         Db.Exec("insert into POS_CONFIG(Otp_Auth,FBK,Otp_Mobile,Otp_Operation,Branch_Name) values(1,0,@p0,@p1,'North')",
             new ErpDll().Encrypt_Password("98765"), new ErpDll().Encrypt_Password("1#0#1#0#0#0#0#0#0#0#1#0#"));
-        var f = new frmOtpAuthentication();
+        using var f = new frmOtpAuthentication();
         Ui.Call(f, "frmOtpAuthentication_Load");
         Assert.True(Ui.Get<CheckBox>(f, "chkActivate").Checked);
         Assert.Equal("98765", Ui.Get<TextBox>(f, "txtMobile").Text);
@@ -41,7 +41,7 @@ public class MainDialogTests
         Db.Exec("delete from POS_EMP_MST");
         Db.Exec("insert into POS_EMP_MST(PROPERTY_ID,USERID,PWD,Name,Status) values(1,'boss','secret','Boss','A')");
         new ErpDll().SetUID("boss");
-        var f = new frmOtpAuthentication();
+        using var f = new frmOtpAuthentication();
         var shown = Ui.Modal(() => Ui.Call(f, "button1_Click"), d =>
         {
             Ui.Get<TextBox>(d, "txtPassword").Text = "wrong";
@@ -69,7 +69,7 @@ public class MainDialogTests
         Db.Exec("insert into FO_CONFIG(FKit_Format,FBill_Format,Header,KOT_No,Food_Posting) values(4,7,'Welcome','K9','C')");
         Db.Exec("insert into POS_CONFIG(Merchant_Name,UPI_ID) values('Spa','spa@upi')");
         Db.Exec("insert into POS_Printer(MachineName,flag,sn,Printer) values(@p0,'B','1','P1'),(@p0,'K','2','P2'),('other','B','1','PX')", ErpDll.MachineName);
-        var f = new FrmKotBillFoConfig();
+        using var f = new FrmKotBillFoConfig();
         Ui.Call(f, "FrmKotBillFoConfig_Load");
         Assert.Equal("4", Ui.Get<ComboBox>(f, "cboKitchen").Text);
         Assert.Equal("P1", Ui.Get<ComboBox>(f, "cboBillPrinter1").Text);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -48,10 +49,10 @@ public class ProgramStartTests
     }
 
     [Fact]
-    public void EveryMenuAndToolbarItemOpensItsScreen()
+    public void EveryMenuAndToolbarItemOpensItsScreenAndClosedScreensAreDisposed()
     {
         SpaProject.global.objmain = new NetErpDll.ErpDll();
-        var mdi = new SpaProject.frmmdispa();
+        using var mdi = new SpaProject.frmmdispa();
         mdi.Show();
         var items = Ui.Get<MenuStrip>(mdi, "menuStrip").Items.Cast<ToolStripItem>().Concat(Ui.Get<ToolStrip>(mdi, "toolStrip").Items.Cast<ToolStripItem>()).ToList();
         for (int i = 0; i < items.Count; i++)
@@ -59,12 +60,16 @@ public class ProgramStartTests
         var leaves = items.Where(i => !(i is ToolStripSeparator) && !(i is ToolStripMenuItem m && m.HasDropDownItems) && i.Text != "Save"
                                       && i.OwnerItem?.Name != "windowsMenu" && i.Name != "exitToolStripMenuItem" && i.Name != "toolView").ToList();
         Assert.Equal(33, leaves.Count);
+        var screens = new List<Form>();
         foreach (var item in leaves)
         {
             int children = mdi.MdiChildren.Length;
-            var opened = Ui.Modal(item.PerformClick);
+            var opened = Ui.Modal(item.PerformClick, w => { if (w.GetType().DeclaringType != typeof(MessageBox)) screens.Add(w); });
             Assert.True(opened.Count > 0 || mdi.MdiChildren.Length > children, item.Text + " opened nothing");
         }
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.Empty(screens.Where(s => !s.IsDisposed).Select(s => s.Name));
         Ui.Call(mdi, "CloseAllToolStripMenuItem_Click");
         Assert.Empty(mdi.MdiChildren);
         Ui.Call(mdi, "ExitToolsStripMenuItem_Click");

@@ -27,7 +27,7 @@ public class ReportTests : IDisposable
 
     public void Dispose()
     {
-        foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+        Ui.CloseAll();
     }
 
     /// <summary>SB1 on the 9th and SB5 on the 12th lie outside the range, SB3 on the 10th is cancelled.</summary>
@@ -51,6 +51,7 @@ public class ReportTests : IDisposable
         var viewer = Application.OpenForms.Cast<Form>().Last(x => x.Controls.OfType<CrystalReportViewer>().Any());
         var report = (ReportDocument)viewer.Controls.OfType<CrystalReportViewer>().Single().ReportSource;
         viewer.Close();
+        f.Dispose();
         Assert.Equal("Lotus Spa", report.Subreports[0].DataSource.Tables[0].Rows[0]["comp_Name"]);
         return report;
     }

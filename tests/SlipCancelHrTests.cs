@@ -22,7 +22,7 @@ public class SlipCancelHrTests : IDisposable
 
     public void Dispose()
     {
-        foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+        Ui.CloseAll();
     }
 
     /// <summary>Opens the screen as the menu does; its Load runs.</summary>
@@ -224,7 +224,7 @@ public class SlipCancelHrTests : IDisposable
         Ui.Call(r, "btnSave_Click");
         Assert.Equal(1, Ui.Get<DataGridView>(r, "grd").Rows.Count);
 
-        var app = new frmAppointment();
+        using var app = new frmAppointment();
         Func<DateTime, string, bool> free = (d, t) => (bool)Ui.Call(app, "CheckEmpAvailable", "t1", d, t, "30");
         Assert.True(free(Day.AddDays(2), "10:00"));
         Assert.False(free(Day.AddDays(2), "19:00"));

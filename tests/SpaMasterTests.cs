@@ -16,6 +16,7 @@ public class SpaMasterTests : IDisposable
 
     public void Dispose()
     {
+        Ui.CloseAll();
         global.AppDate = DateTime.Today;
         global.objmain = new NetErpDll.ErpDll();
     }
@@ -38,14 +39,15 @@ public class SpaMasterTests : IDisposable
     {
         Db.Exec("delete from SPA_CAT_MST");
         Db.Exec("delete from SPA_PRODUCT_MST");
-        var f = new FrmCategoryMaster();
+        using var f = new FrmCategoryMaster();
         Ui.Call(f, "FrmCategoryMaster_Load");
         Ui.Get<TextBox>(f, "txtName").Text = "Hair Care";
         Ui.Get<ComboBox>(f, "cboGroup").SelectedItem = "Service";
         Ui.Call(f, "btnSave_Click");
         int cat = Id("select ID from SPA_CAT_MST where Name='Hair Care' and Group_Name='Service'");
         Db.Exec("insert into SPA_PRODUCT_MST(Name,CATID,Rate,Status) values('Shampoo',@p0,250,'A')", cat);
-        Assert.Contains("Shampoo", Items(Ui.Get<ComboBox>(Billing(), "cboItem")));
+        using var billing = Billing();
+        Assert.Contains("Shampoo", Items(Ui.Get<ComboBox>(billing, "cboItem")));
 
         Assert.Single(Ui.Get<DataGridView>(f, "grd").Rows.Cast<DataGridViewRow>());
         Click(f, 0);
@@ -55,7 +57,7 @@ public class SpaMasterTests : IDisposable
         Assert.Equal("Product", Db.Scalar("select Group_Name from SPA_CAT_MST where ID=@p0", cat));
         Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_CAT_MST")));
 
-        var b = Billing();
+        using var b = Billing();
         Assert.DoesNotContain("Shampoo", Items(Ui.Get<ComboBox>(b, "cboItem")));
         Ui.Get<RadioButton>(b, "optProduct").Checked = true;
         Assert.Contains("Shampoo", Items(Ui.Get<ComboBox>(b, "cboItem")));
@@ -72,7 +74,7 @@ public class SpaMasterTests : IDisposable
         Db.Exec("insert into POS_TAXSTRU(TaxStruName,TaxType,Status) values('GST 18','0','A')");
         int cat = Id("select ID from SPA_CAT_MST");
         int tax = Id("select ID from POS_TAXSTRU");
-        var f = new frmProductMaster();
+        using var f = new frmProductMaster();
         Ui.Call(f, "frmProductMaster_Load");
         Ui.Get<TextBox>(f, "txtName").Text = "Head Massage";
         Ui.Get<ComboBox>(f, "cboCategory").SelectedValue = cat;
@@ -83,13 +85,13 @@ public class SpaMasterTests : IDisposable
         Ui.Call(f, "btnSave_Click");
         int id = Id("select ID from SPA_PRODUCT_MST where Name='Head Massage' and Status='A'");
 
-        var b = Billing();
+        using var b = Billing();
         Ui.Get<ComboBox>(b, "cboItem").SelectedValue = id;
         Ui.Call(b, "cboItem_Leave");
         Assert.Equal("800", Ui.Get<TextBox>(b, "txtRate").Text);
         Assert.Equal(tax.ToString(), Ui.Get<string>(b, "taxid"));
         Assert.True(Ui.Get<bool>(b, "bolopen"));
-        var a = new frmAppointment();
+        using var a = new frmAppointment();
         Ui.Call(a, "frmAppointment_Load");
         Ui.Get<ComboBox>(a, "cboItem").SelectedValue = id;
         Assert.Equal("45", Ui.Get<TextBox>(a, "txtDuration").Text);
@@ -111,7 +113,7 @@ public class SpaMasterTests : IDisposable
         Db.Exec("delete from POS_TAXSTRU");
         Db.Exec("insert into SPA_CAT_MST(Name,Group_Name) values('Massage','Service')");
         Db.Exec("insert into POS_TAXSTRU(TaxStruName,TaxType,Status) values('GST 18','0','A')");
-        var f = new frmProductMaster();
+        using var f = new frmProductMaster();
         Ui.Call(f, "frmProductMaster_Load");
         Ui.Get<ComboBox>(f, "cboCategory").SelectedIndex = 0;
         Ui.Get<TextBox>(f, "txtRate").Text = "800";
@@ -130,13 +132,13 @@ public class SpaMasterTests : IDisposable
     {
         Db.Exec("delete from POS_Guest");
         Db.Exec("insert into POS_Guest(GuestName,Flag,Status) values('Hotel Guest','F','A')");
-        var f = new frmGuestMaster();
+        using var f = new frmGuestMaster();
         Ui.Call(f, "frmGuestMaster_Load");
         Ui.Get<TextBox>(f, "txtName").Text = "Asha Rao";
         Ui.Get<TextBox>(f, "txtPhone").Text = "98450";
         Ui.Call(f, "btnSave_Click");
 
-        var b = Billing();
+        using var b = Billing();
         int listed = -1;
         Ui.Modal(() => Ui.Call(b, "btnClientHelp_Click"), d =>
         {
@@ -166,7 +168,7 @@ public class SpaMasterTests : IDisposable
         Db.Exec("insert into SPA_CONFIG(SBill_No,PBill_No,Bill_Format) values('SB001','PB001',1)");
         int product = Id("select ID from SPA_PRODUCT_MST");
         global.AppDate = new DateTime(2026, 3, 1);
-        var f = new frmDiscountMaster();
+        using var f = new frmDiscountMaster();
         Ui.Call(f, "frmDiscountMaster_Load");
         Ui.Get<TextBox>(f, "txtCardType").Text = "Gold";
         Ui.Get<TextBox>(f, "txtDisc").Text = "10";
@@ -174,7 +176,7 @@ public class SpaMasterTests : IDisposable
         Ui.Get<ComboBox>(f, "cboProduct").SelectedValue = product;
         Ui.Call(f, "btnSave_Click");
 
-        var b = Billing();
+        using var b = Billing();
         Ui.Get<RadioButton>(b, "optProduct").Checked = true;
         Ui.Get<TextBox>(b, "txtClientID").Text = Id("select ID from POS_Guest").ToString();
         Ui.Get<TextBox>(b, "txtClientName").Text = "Asha Rao";
@@ -209,7 +211,7 @@ public class SpaMasterTests : IDisposable
         Db.Exec("delete from SPA_PRODUCT_MST");
         Db.Exec("insert into SPA_CAT_MST(Name,Group_Name) values('Retail','Product')");
         Db.Exec("insert into SPA_PRODUCT_MST(Name,CATID,Rate,Status) values('Gold Card',@p0,1000,'A')", Id("select ID from SPA_CAT_MST"));
-        var f = new frmDiscountMaster();
+        using var f = new frmDiscountMaster();
         Ui.Call(f, "frmDiscountMaster_Load");
         Ui.Get<TextBox>(f, "txtCardType").Text = "Gold";
         Ui.Get<TextBox>(f, "txtDisc").Text = "15";
@@ -236,7 +238,7 @@ public class SpaMasterTests : IDisposable
         // Bina's booking at 09:00 puts Anil first in the order the appointment screen tries them.
         Db.Exec("insert into SPA_APPOINTMENT_TRN(DT,App_No,ID,Qty,Beautician,Start_Time,Duration) values('2026/03/11','AP000',@p0,1,'T2','09:00',30)", service);
 
-        var f = new FrmEmployeeServiceSetup();
+        using var f = new FrmEmployeeServiceSetup();
         Ui.Call(f, "FrmEmployeeServiceSetup_Load");
         var grd = Ui.Get<DataGridView>(f, "grd");
         Ui.Get<ComboBox>(f, "cboTech").SelectedValue = "T1";
@@ -249,7 +251,7 @@ public class SpaMasterTests : IDisposable
         Ui.Call(f, "btnSave_Click");
 
         global.AppDate = new DateTime(2026, 3, 10);
-        var a = new frmAppointment();
+        using var a = new frmAppointment();
         Ui.Call(a, "frmAppointment_Load");
         Ui.Get<DateTimePicker>(a, "dtbook").Value = new DateTime(2026, 3, 11);
         Ui.Get<ComboBox>(a, "cboItem").SelectedValue = service;
@@ -266,7 +268,7 @@ public class SpaMasterTests : IDisposable
         Db.Exec("delete from SPA_CONFIG");
         Db.Exec("insert into SPA_CONFIG(App_Date,Auto_Date,SBill_No) values('2026/01/10',0,'SB001')");
         global.AppDate = new DateTime(2026, 1, 10);
-        var f = new frmChangeDate();
+        using var f = new frmChangeDate();
         Ui.Call(f, "frmChangeDate_Load");
         Assert.Equal(new DateTime(2026, 1, 10), Ui.Get<DateTimePicker>(f, "dtp").Value.Date);
         Ui.Get<DateTimePicker>(f, "dtp").Value = new DateTime(2026, 2, 20);
@@ -274,6 +276,7 @@ public class SpaMasterTests : IDisposable
         Assert.Equal(new DateTime(2026, 2, 20), Convert.ToDateTime(Db.Scalar("select App_Date from SPA_CONFIG")));
         Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_CONFIG")));
         Assert.Equal(new DateTime(2026, 2, 20), global.AppDate);
-        Assert.Equal(new DateTime(2026, 2, 20), Ui.Get<DateTimePicker>(Billing(), "dt").Value.Date);
+        using var billing = Billing();
+        Assert.Equal(new DateTime(2026, 2, 20), Ui.Get<DateTimePicker>(billing, "dt").Value.Date);
     }
 }

@@ -44,6 +44,16 @@ public static class Ui
         return seen;
     }
 
+    /// <summary>Closes and disposes every open form on the test's own thread, so that none is left to the finalizer.</summary>
+    public static void CloseAll()
+    {
+        foreach (Form f in new List<Form>(OpenForms()))
+        {
+            if (!f.IsDisposed) f.Close();
+            f.Dispose();
+        }
+    }
+
     static IEnumerable<Form> OpenForms()
     {
         foreach (Form f in Application.OpenForms) yield return f;

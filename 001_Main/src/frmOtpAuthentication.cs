@@ -120,6 +120,7 @@ namespace Main
             globalclass.IsPasswordok = false;
             frminput f = new frminput();
             f.ShowDialog();
+            f.Dispose();
             if (globalclass.IsPasswordok)
             {
                 chkbillmodify.Enabled = true;

@@ -85,6 +85,7 @@ namespace SpaProject
         {
             FrmClientCreate frm = new FrmClientCreate();
             frm.ShowDialog();
+            frm.Dispose();
             txtClientID.Text = global.ClientID.ToString();
             fillClient();
         }

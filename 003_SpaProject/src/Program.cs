@@ -31,9 +31,13 @@ namespace SpaProject
             erp.UpdateTables();
             if (global.GetDataset("Select count(*) from POS_COMP", "tbl").Tables[0].Rows[0][0].ToString() == "0")
                 LoadFirstRunData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FirstRun.xml"));
-            Login login = new Login();
-            login.UserLoggedIn += erp.SetUID;
-            if (login.ShowDialog() == DialogResult.OK)
+            bool loggedIn;
+            using (Login login = new Login())
+            {
+                login.UserLoggedIn += erp.SetUID;
+                loggedIn = login.ShowDialog() == DialogResult.OK;
+            }
+            if (loggedIn)
                 Application.Run(new frmmdispa());
         }
 

@@ -267,6 +267,7 @@ namespace SpaProject
         {
             FrmClientCreate objclient = new FrmClientCreate();
             objclient.ShowDialog();
+            objclient.Dispose();
             // global.ClientID is read however the dialog was closed.
             txtClientID.Text = global.ClientID.ToString();
             fillClient();
@@ -774,6 +775,7 @@ namespace SpaProject
             frmClientArrival frm = new frmClientArrival();
             frm.appointmentno = btn.Tag.ToString();
             frm.ShowDialog();
+            frm.Dispose();
 
         }
 

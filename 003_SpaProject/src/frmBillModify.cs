@@ -368,7 +368,9 @@ namespace SpaProject
         /// </summary>
         private void btnclientNew_Click(object sender, EventArgs e)
         {
-            int num = (int)new FrmClientCreate().ShowDialog();
+            FrmClientCreate frmClientCreate = new FrmClientCreate();
+            int num = (int)frmClientCreate.ShowDialog();
+            frmClientCreate.Dispose();
             this.txtClientID.Text = global.ClientID.ToString();
             this.fillClient();
         }
@@ -803,6 +805,7 @@ namespace SpaProject
                                         frmDiscountCard.dtp.Value = this.dt.Value.AddDays(Convert.ToDouble(dataRow["Days"]));
                                         frmDiscountCard.refno = this.txtRefNo.Text;
                                         int num2 = (int)frmDiscountCard.ShowDialog();
+                                        frmDiscountCard.Dispose();
                                     }
                                 }
                             }
@@ -1192,6 +1195,7 @@ namespace SpaProject
             frmCardDiscount.txtClientName.Text = this.txtClientName.Text;
             int num = (int)frmCardDiscount.ShowDialog();
             string returnedValue = frmCardDiscount.ReturnedValue;
+            frmCardDiscount.Dispose();
             if (string.IsNullOrEmpty(returnedValue))
                 return;
             for (int index = 0; index < this.grd.Rows.Count - 1; ++index)

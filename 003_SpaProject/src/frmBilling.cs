@@ -318,6 +318,7 @@ namespace SpaProject
         {
             FrmClientCreate frm = new FrmClientCreate();
             frm.ShowDialog();
+            frm.Dispose();
             txtClientID.Text = global.ClientID.ToString();
             fillClient();
         }
@@ -752,6 +753,7 @@ namespace SpaProject
                                 frm.dtp.Value = dt.Value.AddDays(Convert.ToDouble(r["Days"]));
                                 frm.refno = txtRefNo.Text;
                                 frm.ShowDialog();
+                                frm.Dispose();
 
                             }
                         }
@@ -1097,6 +1099,7 @@ namespace SpaProject
             frm.txtClientName.Text = txtClientName.Text;
             frm.ShowDialog();
             string disc = frm.ReturnedValue;
+            frm.Dispose();
             if (!string.IsNullOrEmpty(disc))
             {
                 // The card discount percentage goes into every row except the last, which is the

@@ -91,6 +91,7 @@ namespace SpaProject
             // on a form with MdiParent set throws, so each screen uses one style or the other.
             FrmCategoryMaster a = new FrmCategoryMaster();
             a.ShowDialog();
+            a.Dispose();
         }
 
         /// <summary>
@@ -135,6 +136,7 @@ namespace SpaProject
         {
             frmGuestMaster a = new frmGuestMaster();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolAppointment_Click(object sender, EventArgs e)
@@ -233,72 +235,84 @@ namespace SpaProject
         {
             FrmServiceSlipPrint a = new FrmServiceSlipPrint();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolBillReprint_Click(object sender, EventArgs e)
         {
             frmBillReprint a = new frmBillReprint();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolSaleReport_Click(object sender, EventArgs e)
         {
             Report.frmSaleReport a = new Report.frmSaleReport();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolCollection_Click(object sender, EventArgs e)
         {
             Report.frmCollectionReport a = new Report.frmCollectionReport();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolEmpSalary_Click(object sender, EventArgs e)
         {
             frmEmployeeSalary a = new frmEmployeeSalary();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolRoaster_Click(object sender, EventArgs e)
         {
             frmEmployeeRoaster a = new frmEmployeeRoaster();
             a.ShowDialog(); 
+            a.Dispose();
         }
 
         private void toolLeave_Click(object sender, EventArgs e)
         {
             frmEmployeeLeave a = new frmEmployeeLeave();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolTaxCollection_Click(object sender, EventArgs e)
         {
             Report.frmTaxCollection a = new Report.frmTaxCollection();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolServiceSale_Click(object sender, EventArgs e)
         {
             Report.frmEmployeeServiceSale a = new Report.frmEmployeeServiceSale();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void toolEmployeeService_Click(object sender, EventArgs e)
         {
             FrmEmployeeServiceSetup a = new FrmEmployeeServiceSetup();
             a.ShowDialog(); 
+            a.Dispose();
         }
 
         private void toolDiscountMaster_Click(object sender, EventArgs e)
         {
             frmDiscountMaster a = new frmDiscountMaster();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void changeDateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmChangeDate f = new frmChangeDate();
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -352,24 +366,28 @@ namespace SpaProject
         {
             Report.frmServiceSlipReport a = new Report.frmServiceSlipReport();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void prepaidCardBalanceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Report.frmPrepaidCardBalance a = new Report.frmPrepaidCardBalance();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void mISReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Report.frmMISReport a = new Report.frmMISReport();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void employeeSalaryReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Report.frmEmployeeSalaryReport a = new Report.frmEmployeeSalaryReport();
             a.ShowDialog();
+            a.Dispose();
         }
 
         private void billModifyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -390,6 +408,7 @@ namespace SpaProject
         {
             Report.frmAppointmentReport a = new Report.frmAppointmentReport();
             a.ShowDialog(); 
+            a.Dispose();
         }
     }
 }
