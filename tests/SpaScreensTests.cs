@@ -41,7 +41,7 @@ public class SpaScreensTests : IDisposable
 
     public void Dispose()
     {
-        foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+        Ui.CloseAll();
     }
 
     static T Show<T>() where T : Form, new()
@@ -119,6 +119,35 @@ public class SpaScreensTests : IDisposable
         Assert.Equal("Cash", printed.Subreports[1].DataSource.Tables[0].Rows[0]["SETT_DESC"]);
         Assert.Equal(2, printed.Subreports[2].DataSource.Tables[0].Rows.Count);
         Assert.Equal("'590.00'", printed.DataDefinition.FormulaFields["gross"].Text);
+    }
+
+    [Fact]
+    public void ProductBillsTakeTheProductCounterAndADiscountedBillStoresItsRoundOff()
+    {
+        var f = NewBill(5);
+        Ui.Get<RadioButton>(f, "optProduct").Checked = true;
+        foreach (var no in new[] { "PB0001", "PB0002" })
+        {
+            Assert.Equal(no, Ui.Get<TextBox>(f, "txtRefNo").Text);
+            Ui.Get<TextBox>(f, "txtClientID").Text = "5";
+            Ui.Call(f, "fillClient");
+            Ui.Get<TextBox>(f, "txtDisper").Text = no == "PB0001" ? "10" : "0";
+            AddLine(f, 3, "T1");
+            Pay(f, 1);
+            SaveBill(f);
+        }
+        Ui.Get<RadioButton>(f, "optService").Checked = true;
+        Assert.Equal("SB0009", Ui.Get<TextBox>(f, "txtRefNo").Text);
+        Ui.Get<TextBox>(f, "txtClientID").Text = "5";
+        Ui.Call(f, "fillClient");
+        AddLine(f, 1, "T1");
+        Pay(f, 1);
+        SaveBill(f);
+
+        // 200 less 10 % (20), taxes 16.20 + 16.20 on 180: 212.40 rounds to 212.00.
+        Assert.Equal(new[] { "PB0001 P 20 212 -0.4", "PB0002 P 0 236 0", "SB0009 S 0 590 0" },
+            Db.Table("select Bill_No,Flag,Discount,Total,RoundOff from SPA_BILL_MST order by Bill_No").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        Assert.Equal("SB0010 PB0003", Db.Scalar("select concat(SBill_No,' ',PBill_No) from SPA_CONFIG"));
     }
 
     [Fact]

@@ -844,7 +844,7 @@ namespace SpaProject
                                 sqlCommand.Parameters.AddWithValue("@discount", (object)this.txtDiscount.Text);
                                 sqlCommand.Parameters.AddWithValue("@cgst", (object)num2);
                                 sqlCommand.Parameters.AddWithValue("@sgst", (object)num3);
-                                sqlCommand.Parameters.AddWithValue("@roundoff", (object)(Convert.ToDouble(this.txtGrandTotal.Text) - Convert.ToDouble(this.txtSubTotal.Text) - Convert.ToDouble(this.txtDiscount.Text) - Convert.ToDouble(this.txtTaxes.Text)).ToString("0.00"));
+                                sqlCommand.Parameters.AddWithValue("@roundoff", (object)(Convert.ToDouble(this.txtGrandTotal.Text) - Convert.ToDouble(this.txtSubTotal.Text) + Convert.ToDouble(this.txtDiscount.Text) - Convert.ToDouble(this.txtTaxes.Text)).ToString("0.00"));
                                 sqlCommand.Parameters.AddWithValue("@oth", (object)num4);
                                 sqlCommand.Parameters.AddWithValue("@Total", (object)Convert.ToDouble(this.txtGrandTotal.Text));
                                 sqlCommand.Parameters.AddWithValue("@BillNo", (object)this.txtRefNo.Text);

@@ -329,8 +329,8 @@ namespace SpaProject
         }
 
         /// <summary>
-        /// Resets the whole bill and reloads the service bill number from config, whichever radio
-        /// button is checked.
+        /// Resets the whole bill and reloads from config the bill number of the checked option,
+        /// service or product.
         /// </summary>
         private void btnClear_Click(object sender, EventArgs e)
         {
@@ -348,6 +348,7 @@ namespace SpaProject
             using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 string cmd1 = "SELECT SBill_No FROM SPA_Config";
+                if (optProduct.Checked) cmd1 = "SELECT PBill_No FROM SPA_Config";
 
                 SqlDataAdapter adp = new SqlDataAdapter(cmd1, cn);
                 DataTable tbl = new DataTable();
@@ -794,7 +795,7 @@ namespace SpaProject
                         cmd.Parameters.AddWithValue("@discount", txtDiscount.Text);
                         cmd.Parameters.AddWithValue("@cgst", cgst);
                         cmd.Parameters.AddWithValue("@sgst", sgst);
-                        cmd.Parameters.AddWithValue("@roundoff", (Convert.ToDouble(txtGrandTotal.Text) - Convert.ToDouble(txtSubTotal.Text) - Convert.ToDouble(txtDiscount.Text) - Convert.ToDouble(txtTaxes.Text)).ToString("0.00"));
+                        cmd.Parameters.AddWithValue("@roundoff", (Convert.ToDouble(txtGrandTotal.Text) - Convert.ToDouble(txtSubTotal.Text) + Convert.ToDouble(txtDiscount.Text) - Convert.ToDouble(txtTaxes.Text)).ToString("0.00"));
                         cmd.Parameters.AddWithValue("@oth", oth);
                         cmd.Parameters.AddWithValue("@Total", Convert.ToDouble(txtGrandTotal.Text));
                         cmd.Parameters.AddWithValue("@BillNo", txtRefNo.Text);
@@ -888,6 +889,7 @@ namespace SpaProject
                         }
                     }
                     str = "UPDATE SPA_Config Set SBill_No=@slipno";
+                    if (optProduct.Checked) str = "UPDATE SPA_Config Set PBill_No=@slipno";
                     using (SqlCommand cmd = new SqlCommand(str, cn))
                     {
                         // The config bill number is advanced only after every bill, tax, item and

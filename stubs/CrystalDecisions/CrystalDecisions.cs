@@ -92,7 +92,7 @@ namespace CrystalDecisions.Windows.Forms
                 Controls.Add(panel);
                 if (!(value is ReportDocument report)) return;
                 foreach (var formula in report.DataDefinition.FormulaFields.All)
-                    panel.Controls.Add(new Label { AutoSize = true, Text = formula.Name + ": " + formula.Text });
+                    panel.Controls.Add(new Label { AutoSize = true, UseMnemonic = false, Text = formula.Name + ": " + formula.Text });
                 Show(panel, report);
                 for (int i = 0; i < report.Subreports.Count; i++) Show(panel, report.Subreports[i]);
             }
@@ -102,7 +102,7 @@ namespace CrystalDecisions.Windows.Forms
         {
             foreach (DataTable table in report.DataSource.Tables)
             {
-                panel.Controls.Add(new Label { AutoSize = true, Text = (report.Name == "" ? "" : report.Name + ": ") + table.TableName });
+                panel.Controls.Add(new Label { AutoSize = true, UseMnemonic = false, Text = (report.Name == "" ? "" : report.Name + ": ") + table.TableName });
                 panel.Controls.Add(new DataGridView { DataSource = table, ReadOnly = true, Width = 760, Height = 60 + 22 * Math.Min(table.Rows.Count, 12) });
             }
         }
