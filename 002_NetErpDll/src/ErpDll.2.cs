@@ -16,8 +16,8 @@ namespace NetErpDll
         void SpaTableUpdate()
         {
             // If any updateFile call throws, control leaves the try at that point. Tables in later
-            // regions are then not reached in that run, and the empty catch means the caller gets
-            // no sign of it.
+            // regions are then not reached in that run, and the catch passes the exception on to
+            // the caller.
             try
             {
                 
@@ -183,10 +183,10 @@ namespace NetErpDll
                 Col[0] = "DT"; Dtype[0] = "DateData"; Size[0] = 8; PriKey[0] = true;
                 Col[1] = "Bill_No"; Dtype[1] = "TextData"; Size[1] = 20; PriKey[1] = true;
                 Col[2] = "SN"; Dtype[2] = "IntegerData"; Size[2] = 8; PriKey[2] = true;
-                Col[3] = "ID"; Dtype[3] = "IntegerData"; Size[3] = 8; PriKey[2] = true;
+                Col[3] = "ID"; Dtype[3] = "IntegerData"; Size[3] = 8; PriKey[3] = true;
                 Col[4] = "AMOUNT"; Dtype[4] = "DoubleData"; Size[4] = 8;
                 Col[5] = "CARDNO"; Dtype[5] = "TextData"; Size[5] = 20;
-                Col[6] = "REMARK"; Dtype[6] = "DoubleData"; Size[6] = 20;
+                Col[6] = "REMARK"; Dtype[6] = "TextData"; Size[6] = 20;
                 Fields = 6;
                 I_Cols = new string[1];
                 I_Unique = new bool[1];
@@ -309,7 +309,7 @@ namespace NetErpDll
                 I_Name = new string[1];
                 NOI = 1;//no of indices
                 I_Name[0] = "SPA_SLIP_TRN_INDX";
-                I_Cols[0] = "DT,Bill_No,SN,ID"; I_Unique[0] = true; I_Clustered[0] = true;
+                I_Cols[0] = "DT,Slip_No,SN,ID"; I_Unique[0] = true; I_Clustered[0] = true;
                 data_table = "SPA_SLIP_TRN";
 
                 updateFile(data_table, Fields, Col, Dtype, Size, PriKey, PriKey_Index, NOI, I_Name, I_Cols, I_Unique, I_Clustered);
@@ -601,6 +601,7 @@ namespace NetErpDll
             }
             catch (Exception)
             {
+                throw;
             }
         }//END FUNCTION
     }

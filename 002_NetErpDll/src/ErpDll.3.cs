@@ -20,9 +20,8 @@ namespace NetErpDll
         /// </summary>
         private void RUpdateTable()
         {
-            // Every exception from the calls below ends in the empty catch at the bottom, and the
-            // method then returns normally. A caller cannot tell from this method how far the
-            // sequence got, so a table listed late depends on every earlier call succeeding.
+            // Every exception from the calls below ends in the catch at the bottom, which passes it
+            // on to the caller, so a table listed late depends on every earlier call succeeding.
             try
             {
 
@@ -617,7 +616,7 @@ namespace NetErpDll
                 indexUnique[0] = true;
                 indexKeys[1] = "POS_POS_MST_UNQ_INDX";
                 indexName[1] = "Property_ID,POS_DESC";
-                indexUnique[0] = true;
+                indexUnique[1] = true;
                 data_table = "POS_POS_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
                     fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
@@ -988,7 +987,7 @@ namespace NetErpDll
                 indexName = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
-                NOI = 1;
+                NOI = 2;
                 indexKeys[0] = "POS_TABLE_MST_INDX";
                 indexName[0] = "ID";
                 indexPrimary[0] = true;
@@ -1069,8 +1068,8 @@ namespace NetErpDll
                 indexUnique[0] = true;
                 indexKeys[1] = "POS_FLOOR_MST_UNQ_INDX";
                 indexName[1] = "POSID,FLOOR_DESC";
-                indexPrimary[0] = true;
-                indexUnique[0] = true;
+                indexPrimary[1] = true;
+                indexUnique[1] = true;
 
                 data_table = "POS_Floor_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
@@ -2638,7 +2637,7 @@ namespace NetErpDll
                 indexUnique = new bool[1];
                 NOI = 1;
                 indexKeys[0] = "POS_ORDER_TRN_MOD_INDX";
-                indexName[0] = "PROPERTY_ID,POS_CODE,DT,ORDER_NO,SNO";
+                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,SNO";
                 // Declared neither primary nor unique, so rows repeating these columns are not
                 // refused by this index.
                 indexPrimary[0] = false;
@@ -4406,7 +4405,7 @@ namespace NetErpDll
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

@@ -502,10 +502,10 @@ namespace NetErpDll
             FBTFields[13] = "Item_Code"; FBTFields[14] = "Item_Qty"; FBTFields[15] = "Item_Rate"; FBTFields[16] = "Item_Name"; FBTFields[17] = "SN"; FBTFields[18] = "Edit_No"; FBTFields[19] = "TYP";
             FBTTyp = new string[20]; FBTTyp[0] = "TextData"; FBTTyp[1] = "DateData"; FBTTyp[2] = "TextData"; FBTTyp[3] = "CurrencyData"; FBTTyp[4] = "TextData"; FBTTyp[5] = "DoubleData";
             FBTTyp[6] = "DoubleData"; FBTTyp[7] = "DoubleData"; FBTTyp[8] = "DoubleData"; FBTTyp[9] = "DoubleData"; FBTTyp[10] = "TextData"; FBTTyp[11] = "IntegerData"; FBTTyp[12] = "TextData";
-            FBTTyp[13] = "TextData"; FBTTyp[14] = "DoubleData"; FBTTyp[15] = "DoubleData"; FBTTyp[16] = "TextData"; FBTTyp[17] = "IntegerData"; FBTTyp[18] = "TextData"; FBTTyp[19] = "TextData";
+            FBTTyp[13] = "TextData"; FBTTyp[14] = "DoubleData"; FBTTyp[15] = "DoubleData"; FBTTyp[16] = "TextData"; FBTTyp[17] = "IntegerData"; FBTTyp[18] = "IntegerData"; FBTTyp[19] = "TextData";
             FBTSiz = new int[20]; FBTSiz[0] = 20; FBTSiz[1] = 3; FBTSiz[2] = 1; FBTSiz[3] = 10; FBTSiz[4] = 12; FBTSiz[5] = 8;
             FBTSiz[6] = 8; FBTSiz[7] = 8; FBTSiz[8] = 8; FBTSiz[9] = 8; FBTSiz[10] = 50; FBTSiz[11] = 6; FBTSiz[12] = 20;
-            FBTSiz[13] = 20; FBTSiz[14] = 8; FBTSiz[15] = 8; FBTSiz[16] = 40; FBTSiz[17] = 8; FBTSiz[18] = 1; FBTSiz[19] = 1;
+            FBTSiz[13] = 20; FBTSiz[14] = 8; FBTSiz[15] = 8; FBTSiz[16] = 40; FBTSiz[17] = 8; FBTSiz[18] = 8; FBTSiz[19] = 1;
             FBTPrim = new bool[20]; FBTPrim[0] = true; FBTPrim[1] = true; FBTPrim[11] = true; FBTPrim[13] = true; FBTPrim[17] = true;
             FBTRequ = new bool[20];
             Fields = 19;
@@ -907,7 +907,7 @@ namespace NetErpDll
             D_BillPrim = new bool[6];D_BillPrim[0] = true;D_BillPrim[1] = true;D_BillPrim[2] = true;D_BillPrim[3] = true;D_BillPrim[4] = true;D_BillPrim[5] = true;
             D_BillRequ = new bool[6];
             Fields = 5;
-            D_Bkey1 = new string[1];D_Bkey1[0] = "PROPERTY_ID,POSID,DT,BILL_NO,TAXID";
+            D_Bkey1 = new string[1];D_Bkey1[0] = "PROPERTY_ID,DT,BILL_NO,TAXID";
             D_Bkeypm = new bool[1];D_Bkeypm[0] = true;
             D_Bkeyasc = new bool[1];D_Bkeyasc[0] = true;
             NOI = 1;
@@ -953,7 +953,7 @@ namespace NetErpDll
             D_TRPrim = new bool[17]; D_TRPrim[0] = true; D_TRPrim[1] = true; D_TRPrim[2] = true; D_TRPrim[15] = true;
             D_TRRequ = new bool[17];
             Fields = 16;
-            D_TRkey1 = new string[1];D_TRkey1[0] = "PROPERTY_ID,POS_CODE,DT,ORDER_NO,SNO";
+            D_TRkey1 = new string[1];D_TRkey1[0] = "PROPERTY_ID,DT,ORDER_NO,SNO";
             // This is the only key entry in the method whose flag and sort direction are both
             // false.
             D_TRkeypm = new bool[1];D_TRkeypm[0] = false;
@@ -1005,7 +1005,7 @@ namespace NetErpDll
             D_IPrim = new bool[18]; D_IPrim[0] = true; D_IPrim[1] = true; D_IPrim[2] = true; D_IPrim[3] = true; D_IPrim[4] = true; D_IPrim[5] = true;
             D_IRequ = new bool[18];
             Fields = 17;
-            D_Ikey1 = new string[1];D_Ikey1[0] = "PROPERTY_ID,DT,ORDER_NO,S_NO,ITEMID";
+            D_Ikey1 = new string[1];D_Ikey1[0] = "PROPERTY_ID,DT,BILL_NO,S_NO,ITEMID";
             D_Ikeypm = new bool[1];D_Ikeypm[0] = true;
             D_Ikeyasc = new bool[1];D_Ikeyasc[0] = true;
             NOI = 1;

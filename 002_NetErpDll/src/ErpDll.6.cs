@@ -66,13 +66,14 @@ namespace NetErpDll
                 sql += " declare @itemRemark nvarchar(50) \n";
                 sql += " declare @Extra1 nvarchar(50) \n";
                 sql += " declare @Extra2 nvarchar(50) \n";
-                sql += " declare @totalsubtotal int \n";
-                sql += " declare @totaldiscount int \n";
+                sql += " declare @totalsubtotal money \n";
+                sql += " declare @totaldiscount money \n";
                 sql += " set @totalsubtotal=0 \n";
                 sql += " set @totaldiscount=0 \n";
                 sql += " declare @su float \n";
                 sql += " begin try \n";
                 sql += " set @total =0 \n";
+                sql += " set @totDisc =0 \n";
                 sql += " set @su =0 \n";
                 sql += " begin tran \n";
                 sql += "   declare @FoConsolidated bit \n";
@@ -84,16 +85,16 @@ namespace NetErpDll
                 sql += "      declare item  cursor \n";
                 sql += "      for \n";
                 sql += "      (select  ITEMID,ITEM_QTY,ITEM_RATE,DISC,TAXID,SN,REMARK,Extra1,ACT_RATE  from @tmpitem ) \n";
+                sql += "      set @tax1tot = 0 \n";
+                sql += "      set @tax2tot = 0 \n";
+                sql += "      set @tax3tot = 0 \n";
+                sql += "      set @tax4tot = 0 \n";
+                sql += "      set @taxable = 0 \n";
+                sql += "      set @nontaxable = 0 \n";
                 sql += "      open item \n";
                 sql += "      fetch next from item into @itemcode,@qty,@rate,@disc,@taxstru,@SN,@ItemRemark,@extra1,@ActRate \n";
                 sql += "      while @@fetch_status =0 \n";
                 sql += "      begin \n";
-                sql += "          set @tax1tot = 0 \n";
-                sql += "          set @tax2tot = 0 \n";
-                sql += "          set @tax3tot = 0 \n";
-                sql += "          set @tax4tot = 0 \n";
-                sql += "          set @taxable = 0 \n";
-                sql += "          set @nontaxable = 0 \n";
                 // Read once per item, but the counter is only written back after the loop. Every
                 // item of the call therefore gets the same bill number and the call makes a single
                 // bill.
@@ -143,7 +144,7 @@ namespace NetErpDll
                 // the net line amount (gross minus discount) into NonTaxable.
                 sql += "          set @TTyp=(select Taxtype from POS_TAXSTRU where ID=@taxstru) \n";
                 sql += "          if (@TTyp='T') \n";
-                sql += "              set @taxable=@taxabletotal \n";
+                sql += "              set @taxable=@taxable+@taxabletotal \n";
                 sql += "          Else \n";
                 sql += "              set @nontaxable =@nontaxable+@qty*@Rate-@qty*@Rate*@disc/100 \n";
                 // ITEM_AMT is stored net of discount: qty 2, rate 150, disc 10 stores 270.
@@ -175,7 +176,7 @@ namespace NetErpDll
                 sql += "           set @Roundoff=@FnlTot-@total \n";
                 sql += "           declare @tmpBill nvarchar(20) \n";
                 sql += "           set @tmpBill  = @BillNo \n";
-                sql += "           insert into FO_L_BILL_TRN(PROPERTY_ID,DT,BILL_NO,Taxable,NonTaxable,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,IPADD,Remark,UID,Time,GUEST,DISC,SUB_Total,Room) values(@Propertyid,@dt,@BillNo,@taxable,@nontaxable,@tax1tot+@tax1,@tax2tot+@tax2,@tax3tot+@tax3,@tax4tot+@tax4,@Roundoff,@FnlTot,'B',@IPADD,@remark, @uid,@dtt,@guest,@Disc,@subTotal,@room) \n";
+                sql += "           insert into FO_L_BILL_TRN(PROPERTY_ID,DT,BILL_NO,Taxable,NonTaxable,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,IPADD,Remark,UID,Time,GUEST,DISC,SUB_Total,Room) values(@Propertyid,@dt,@BillNo,@taxable,@nontaxable,@tax1tot+@tax1,@tax2tot+@tax2,@tax3tot+@tax3,@tax4tot+@tax4,@Roundoff,@FnlTot,'B',@IPADD,@remark, @uid,@dtt,@guest,@totDisc,@totalsubtotal+@totDisc,@room) \n";
                 sql += "           set @bl=@BillNo \n";
                 // The counter is read, used, then replaced by dbo.OrderNo of itself. Read and
                 // write share this transaction, so a rollback leaves the number unused.
@@ -218,7 +219,7 @@ namespace NetErpDll
                 // Each transaction head keeps its own reference counter in Current_No. It is
                 // advanced right after the posting that uses it.
                 sql += "                      set @trnref1=(select Current_No from FO_Transaction_Head_Mst where Code=@head1) \n";
-                sql += "                      update FO_L_Bill_TRN Set Guest=@roomGuest where Bill_No=@BillNo and DT=@DT \n";
+                sql += "                      update FO_L_Bill_TRN Set Guest=@roomGuest where Bill_No=@tmpBill and DT=@DT \n";
                 sql += "                      insert into Fo_Bill_Trn(Trn_RefNo,DT,MOD_Code,Amount,Tax_Stru,Disc,Cgst,Sgst,Igst,Cess,Remark,Property_ID,Reg_No,Uid,Trn_Type,Trn_Time,Status,Room_No) values(@trnref1,@DT,'S',@BillAmt,' ',0,0,0,0,0,'POS Bill: '+@tmpBill,@propertyid,@grno1,@uid,@head1,getdate(),'B',@room)\n";
 
                 sql += "                      set @trnref1 =(select dbo.OrderNo(@trnref1))\n";
@@ -289,6 +290,7 @@ namespace NetErpDll
                 sql += "                      End \n";
                 sql += "                      Close taxtrn \n";
                 sql += "                      deallocate taxtrn \n";
+                sql += "                      Delete from #temp1 \n";
                 sql += "                      set @trnref =(select dbo.OrderNo(@trnref))\n";
                 sql += "                      update FO_Transaction_Head_Mst set Current_No=@trnref where code=@head \n";
                 sql += "                      fetch next from itemcursor into @itemamt,@head,@taxstru \n";
@@ -431,9 +433,9 @@ namespace NetErpDll
                 sqlm += "    End \n";
                 sqlm += " declare item  cursor \n";
                 sqlm += " for \n";
-                sqlm += " (select  ITEMID, item_qty, item_rate, TAXID, Disc, SN, ORD_NO, Extra1  from @tmpitem) \n";
+                sqlm += " (select  ITEMID, item_qty, item_rate, TAXID, Disc, SN, ORD_NO, Extra1, REMARK, ACT_RATE  from @tmpitem) \n";
                 sqlm += " open item \n";
-                sqlm += " fetch next from item into @itemCode, @qty, @rate, @taxstru, @disc, @Sn, @Ordno, @extra1 \n";
+                sqlm += " fetch next from item into @itemCode, @qty, @rate, @taxstru, @disc, @Sn, @Ordno, @extra1, @ItemRemark, @ActRate \n";
                 sqlm += " while @@fetch_status =0 \n";
                 sqlm += " begin \n";
                 sqlm += "     set @tax1=0 \n";
@@ -491,7 +493,7 @@ namespace NetErpDll
                 // ITEM_AMT is stored gross, as qty × rate.
                 sqlm += "       insert into FO_D_ITEM_TRN(PROPERTY_ID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_AMT,ITEM_DISC,TaxID,ITEM_REMARK,ITEM_TAX1,ITEM_TAX2,ITEM_TAX3,ITEM_TAX4,TAX_TYPE,Order_Rate,Item_Name)VALUES(@propertyid,@DT,@ORDNO,@SN,@itemcode,@qty,@rate,@qty*@rate,@disc,@taxstru,@ItemRemark,@tax1,@tax2,@tax3,@tax4,@TTyp,@actRate,@extra1) \n";
                 sqlm += "     End  \n";
-                sqlm += "     fetch next from item into @itemCode, @qty, @rate, @taxstru, @disc, @Sn, @Ordno, @extra1  \n";
+                sqlm += "     fetch next from item into @itemCode, @qty, @rate, @taxstru, @disc, @Sn, @Ordno, @extra1, @ItemRemark, @ActRate  \n";
                 sqlm += " End \n";
                 sqlm += " Close Item \n";
                 sqlm += " deallocate Item \n";
@@ -859,6 +861,7 @@ namespace NetErpDll
                 sql += "                      End \n";
                 sql += "                      Close taxtrn \n";
                 sql += "                      deallocate taxtrn \n";
+                sql += "                      Delete from #temp \n";
                 sql += "                      set @trnref =(select dbo.OrderNo(@trnref))\n";
                 sql += "                      update FO_Transaction_Head_Mst set Current_No=@trnref where code=@head \n";
                 sql += "                      fetch next from itemcursor into @itemamt,@head,@taxstru \n";
@@ -1140,16 +1143,17 @@ namespace NetErpDll
                 sql += "   DECLARE @SubTotal money \n";
                 sql += "   DECLARE @billamt money \n";
                 sql += "   declare @FoConsolidated nvarchar(1) \n";
+                sql += "   set @FoConsolidated =(select Food_Posting from FO_Config) \n";
                 sql += "   declare @ROOM nvarchar(20) \n";
                 sql += "   DECLARE @SN int \n";
                 sql += " begin try \n";
                 sql += " begin tran \n";
                 sql += "   set @bl='' \n";
                 sql += "   set @Orderno='' \n";
-                // Refuses to bill if any listed order is already in POS_ORDER_TRN with a status
+                // Refuses to bill if any listed order is already in FO_D_ORDER_TRN with a status
                 // other than 'O'. When no such order exists the SELECT yields NULL, and NULL <> ''
                 // is not true, so no error is raised.
-                sql += "   set @Orderno=(select  top 1 ORD_No from @tmpitem where ORD_No in(select Order_No from POS_ORDER_TRN where STS<>'O' and Property_ID=@propertyid )) \n";
+                sql += "   set @Orderno=(select  top 1 ORD_No from @tmpitem where ORD_No in(select Order_No from FO_D_ORDER_TRN where STS<>'O' and Property_ID=@propertyid )) \n";
                 sql += "   if @Orderno<>'' \n";
                 sql += "   begin \n";
                 sql += "       begin \n";
@@ -1314,7 +1318,7 @@ namespace NetErpDll
                 sql += "      if @mode='S' \n";
                 sql += "      Begin \n";
                 sql += "          declare @roomguest nvarchar(20) \n";
-                sql += "          if @FoConsolidated=1 \n";
+                sql += "          if @FoConsolidated='C' \n";
                 sql += "              Begin \n";
                 sql += "                      declare @trnref1 nvarchar(20) \n";
                 sql += "                      declare @grno1 nvarchar(20) \n";
@@ -1391,6 +1395,7 @@ namespace NetErpDll
                 sql += "                      End \n";
                 sql += "                      Close taxtrn \n";
                 sql += "                      deallocate taxtrn \n";
+                sql += "                      Delete from #temp1 \n";
                 sql += "                      set @trnref =(select dbo.OrderNo(@trnref))\n";
                 sql += "                      update FO_Transaction_Head_Mst set Current_No=@trnref where code=@head \n";
                 sql += "                      fetch next from itemcursor into @itemamt,@head,@taxstru \n";
@@ -1496,6 +1501,8 @@ namespace NetErpDll
             sql += " declare @tottax money \n";
             sql += " declare @dtt datetime \n";
             sql += " declare @head nvarchar(12) \n";
+            // Any failed statement ends the call and rolls the whole check-in back.
+            sql += " set xact_abort on \n";
             sql += " begin tran \n";
             sql += "   begin \n";
             // An edit keeps the registration number it was given. A new check-in takes
@@ -1587,6 +1594,8 @@ namespace NetErpDll
             sql += "               if @head<>'' \n";
             sql += "               Begin \n";
             sql += "                   declare @tmptax POS_TMP_TAX_TYPE \n";
+            sql += "                   delete from @tmptax \n";
+            sql += "                   delete from #temp \n";
             // The tax list handed to dblTax_Calculation holds the tax codes of the room's tax
             // structure from POS_TAXSTRUTRN.
             sql += "                   declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
@@ -2036,7 +2045,7 @@ namespace NetErpDll
             sql += "                       Close taxd \n";
             sql += "                       Deallocate taxd \n";
             sql += "           set @dtt=(select getdate()) \n";
-            sql += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,0,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
+            sql += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,@tax4,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
             sql += "           Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Date Change',@roomno + ' ' + str(@tariff),@RefNo,'Add')\n";
             sql += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax),taxper from #temp group by taxcode,taxper \n";
             sql += "           open taxtrn \n";
@@ -2106,7 +2115,7 @@ namespace NetErpDll
             sql += "                       Close taxd \n";
             sql += "                       Deallocate taxd \n";
             sql += "           set @dtt=(select getdate()) \n";
-            sql += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,0,'Day End Early Checkin',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
+            sql += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,@tax4,'Day End Early Checkin',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
             sql += "           Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Date Change Early Checkin',@roomno + ' ' + str(@tariff),@RefNo,'Add')\n";
             sql += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax),taxper from #temp group by taxcode,taxper \n";
             sql += "           open taxtrn \n";
@@ -2782,7 +2791,7 @@ namespace NetErpDll
             sql += "     update FO_REC_TRN set Bill_No=@BillNo where GR_No=@regno and Property_ID =@propertyid \n";
             // Only the detail row for @ROOM is changed. Other rooms of the same registration keep
             // their stored values.
-            sql += "     update FO_Checkin_Detail set Status='O',Dep_Date=@dt,Arr_Date=@arrdate,Arr_Time=@arrtime,Dep_Time=@deptime,Adult=@Adult,Minor=@minor,Meal_Plan=@mealplan,CompID=@compid where Room_No=@ROOM and GR_No=@regno and Property_ID =@propertyid \n";
+            sql += "     update FO_Checkin_Detail set Status='O',Dep_Date=@depdate,Arr_Date=@arrdate,Arr_Time=@arrtime,Dep_Time=@deptime,Adult=@Adult,Minor=@minor,Meal_Plan=@mealplan,CompID=@compid where Room_No=@ROOM and GR_No=@regno and Property_ID =@propertyid \n";
             sql += " IF (@@ERROR = 0) \n";
             sql += "     commit tran \n";
             sql += " Else \n";
@@ -2892,6 +2901,7 @@ namespace NetErpDll
             sql += "          Update FO_Checkin_Detail set Status='I',Dep_Date=null,Dep_Time=null where  Gr_No=@regno and Property_ID=@propertyid \n";
             // Split bills are removed through Main_Bill_No. The main bill is kept as cancelled, so
             // its number stays used.
+            sql += "          Delete From FO_Bill_Tax where Bill_No in(select Bill_No from FO_Bill_Mst where Main_Bill_No=@BillNo) \n";
             sql += "          Delete From FO_Bill_Mst where Main_Bill_No=@BillNo \n";
             sql += "          Update  FO_Bill_Mst set Status='C',Remark=@reason,UID=@uid where Bill_No=@BillNo \n";
             sql += "          declare @roomno nvarchar(20) \n";

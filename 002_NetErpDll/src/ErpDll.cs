@@ -97,10 +97,10 @@ namespace NetErpDll
             IField[0] = "ID";
             IBKey[0] = true;
             IIncr[0] = true;
-            Idx[0] = "FO_Company_Master_UNQ_INDX";
-            IField[0] = "Name";
-            IBKey[0] = false;
-            IIncr[0] = true;
+            Idx[1] = "FO_Company_Master_UNQ_INDX";
+            IField[1] = "Name";
+            IBKey[1] = false;
+            IIncr[1] = true;
             // updateFile reads data_table and all the arrays only when it is called. A value
             // assigned after the call belongs to the next table.
             data_table = "FO_Company_Master";
@@ -1223,7 +1223,7 @@ namespace NetErpDll
             IBKey = new bool[1];
             IIncr = new bool[1];
             Idx = new string[1];
-            NOI = 0;
+            NOI = 1;
             Idx[0] = "POS_Guest_INDX";
             IField[0] = "ID";
             IBKey[0] = true;
@@ -1460,7 +1460,7 @@ namespace NetErpDll
             BField[3] = "STATUS";
             BFldType[3] = "TextData";
             BFldSize[3] = 1;
-            BKey[4] = true;
+            BKey[3] = true;
             BField[4] = "UPD_DATE";
             BFldType[4] = "DateData";
             BFldSize[4] = 8;

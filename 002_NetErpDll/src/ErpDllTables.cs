@@ -44,7 +44,7 @@ namespace NetErpDll
         /// <summary>
         /// Creates the table when it is missing, else adds the columns it lacks; sets the primary
         /// key on the columns flagged in keys (when the table has none) and creates the first
-        /// noi listed indexes that are not there yet and that the table can hold. A column flagged in identity numbers itself.
+        /// noi listed indexes that are not there yet. A column flagged in identity numbers itself.
         /// </summary>
         void updateFile(string table, int lastField, string[] names, string[] types, int[] sizes, bool[] keys, bool[] identity,
             int noi, string[] indexNames, string[] indexColumns, bool[] indexPrimary, bool[] indexUnique)
@@ -76,12 +76,7 @@ namespace NetErpDll
                 for (int i = 0; i < noi; i++)
                 {
                     if (string.IsNullOrEmpty(indexNames[i]) || indexes.Exists(x => x.Equals(indexNames[i], StringComparison.OrdinalIgnoreCase))) continue;
-                    // An index naming a column the table lacks (some definitions do) is left out.
-                    try
-                    {
-                        Execute(conn, "create " + (indexPrimary[i] || indexUnique[i] ? "unique " : "") + "index `" + indexNames[i] + "` on `" + table + "` (" + indexColumns[i] + ")");
-                    }
-                    catch (Exception) { }
+                    Execute(conn, "create " + (indexPrimary[i] || indexUnique[i] ? "unique " : "") + "index `" + indexNames[i] + "` on `" + table + "` (" + indexColumns[i] + ")");
                 }
             }
         }
