@@ -70,6 +70,11 @@ public class ProgramStartTests
         GC.Collect();
         GC.WaitForPendingFinalizers();
         Assert.Empty(screens.Where(s => !s.IsDisposed).Select(s => s.Name));
+        // An MDI area shrunk to its borders has nothing to paint.
+        using (var empty = new MdiClient { Size = new System.Drawing.Size(4, 4) })
+        using (var bitmap = new System.Drawing.Bitmap(1, 1))
+        using (var g = System.Drawing.Graphics.FromImage(bitmap))
+            Ui.Call(mdi, "MdiClient_Paint", empty, new PaintEventArgs(g, empty.ClientRectangle));
         Ui.Call(mdi, "CloseAllToolStripMenuItem_Click");
         Assert.Empty(mdi.MdiChildren);
         Ui.Call(mdi, "ExitToolsStripMenuItem_Click");

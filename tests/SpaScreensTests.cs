@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -163,6 +164,47 @@ public class SpaScreensTests : IDisposable
     }
 
     [Fact]
+    public void UntaxedItemPaidInCentsIsSavedAndAnEmptyBillIsNot()
+    {
+        Db.Exec("update POS_CONFIG set Round_DBL=0");
+        Db.Exec("insert into SPA_PRODUCT_MST(ID,Name,CATID,Rate,Is_Open,Status,Duration) values(6,'Steam',1,100.01,0,'A','30')");
+        var f = NewBill(5);
+        Assert.Contains("No Item Added", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
+        AddLine(f, 6, "T1");
+        Assert.Equal("100.01", Ui.Get<TextBox>(f, "txtGrandTotal").Text);
+        foreach (var amount in new[] { "0.02", "99.99" })
+        {
+            Ui.Get<ComboBox>(f, "cboPaymentMode").SelectedValue = 1;
+            Ui.Get<TextBox>(f, "txtpayamt").Text = amount;
+            Ui.Call(f, "btnPayAdd_Click");
+        }
+        SaveBill(f);
+        Assert.Equal("SB0009 100.01", Db.Scalar("select concat(Bill_No,' ',Total) from SPA_BILL_MST"));
+    }
+
+    [Fact]
+    public void ABillWhoseLineCannotBeStoredLeavesNothingAndACardSoldWithAServiceIsIssued()
+    {
+        var f = NewBill(5);
+        AddLine(f, 1, "T1");
+        AddLine(f, 1, "T2");
+        Pay(f, 1);
+        Assert.Contains("Duplicate", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
+        Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_BILL_MST")));
+        Assert.Equal("SB0009", Db.Scalar("select SBill_No from SPA_CONFIG"));
+
+        Ui.Call(f, "btnClear_Click");
+        Ui.Get<TextBox>(f, "txtClientID").Text = "5";
+        Ui.Call(f, "fillClient");
+        AddLine(f, 2, "T1");
+        AddLine(f, 1, "T1");
+        Assert.True(Ui.Get<Panel>(f, "panelcard").Visible);
+        Pay(f, 1);
+        SaveBill(f);
+        Assert.Equal("PC0001 SB0009", Db.Scalar("select concat(Card_No,' ',Ref_No) from SPA_CARD_MST"));
+    }
+
+    [Fact]
     public void PrepaidCardSoldOnOneBillPaysAnother()
     {
         var f = NewBill(5);
@@ -189,6 +231,23 @@ public class SpaScreensTests : IDisposable
         var balances = LastReport();
         Assert.Equal("PC0001 410 Meera", string.Join(",", balances.DataSource.Tables["tbl"].Rows.Cast<DataRow>().Select(r => r["Card_No"] + " " + r["Balance"] + " " + r["GuestName"])));
         Assert.Contains("as on Date 10/03/2026", balances.DataDefinition.FormulaFields["hd"].Text);
+
+        // A card chosen and then left for cash is not charged.
+        AddLine(f, 4, "T2");
+        Ui.Get<TextBox>(f, "txtClientID").Text = "5";
+        Ui.Call(f, "fillClient");
+        Ui.Get<ComboBox>(f, "cboPaymentMode").SelectedValue = 2;
+        Ui.Get<ComboBox>(f, "cbocardno").SelectedValue = "PC0001";
+        Pay(f, 1);
+        SaveBill(f);
+        Assert.Equal(410.0, Db.Scalar("select Balance from SPA_CARD_MST where Card_No='PC0001'"));
+
+        // Saving the card's own bill again keeps what the card has paid on other bills.
+        var m = Show<frmBillModify>();
+        Ui.Get<TextBox>(m, "txtRefNo").Text = "SB0009";
+        Ui.Call(m, "filldata");
+        SaveBill(m);
+        Assert.Equal(410.0, Db.Scalar("select Balance from SPA_CARD_MST where Card_No='PC0001'"));
     }
 
     [Fact]
@@ -211,6 +270,20 @@ public class SpaScreensTests : IDisposable
         Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_BILL_TRN where Bill_No='SB0009'")));
         Assert.Equal(1180.0, Convert.ToDouble(Db.Scalar("select sum(AMOUNT) from SPA_REC_TRN where Bill_No='SB0009'")));
         Assert.Equal("SB0010", Db.Scalar("select SBill_No from SPA_CONFIG"));
+
+        // Chosen again, the bill replaces what the screen held; a line that cannot be stored
+        // leaves the stored bill as it was, and so does a save with no lines.
+        Ui.Modal(() => Ui.Call(f, "btnRefHelp_Click"), help => Ui.Call(help, "Choose", 0));
+        Ui.Modal(() => Ui.Call(f, "btnRefHelp_Click"), help => Ui.Call(help, "Choose", 0));
+        Assert.Equal(2, Ui.Get<DataGridView>(f, "grd").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+        AddLine(f, 1, "T2");
+        Pay(f, 1);
+        Assert.Contains("Duplicate", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
+        Ui.Get<DataGridView>(f, "grd").Rows.Clear();
+        Assert.Contains("No Item Added", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
+        Assert.Equal(1180.0, Db.Scalar("select Total from SPA_BILL_MST where Bill_No='SB0009'"));
+        Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_BILL_TRN where Bill_No='SB0009'")));
+        Assert.Equal(1180.0, Convert.ToDouble(Db.Scalar("select sum(AMOUNT) from SPA_REC_TRN where Bill_No='SB0009'")));
     }
 
     [Fact]
@@ -247,15 +320,51 @@ public class SpaScreensTests : IDisposable
         Db.Exec("insert into SPA_APPOINTMENT_TRN(DT,App_No,ID,Qty,Beautician,Start_Time,Duration) values('2026-03-11','X1',1,1,'T1','09:30','60')");
         var f = Booking(1, "");
         var row = Ui.Get<DataGridView>(f, "grd").Rows[0];
-        // T1 has no shift row and one booking, so T2 (shift 09:00-18:00, ends excluded) takes the first slot after 09:00.
+        // T1 has no shift row and one booking, so T2 (shift 09:00-18:00) takes the shift's first slot.
         Assert.Equal("Bina", row.Cells[4].Value);
-        Assert.Equal("09:30", row.Cells[5].Value);
+        Assert.Equal("09:00", row.Cells[5].Value);
         Ui.Call(f, "btnOK_Click");
         var trn = Db.Table("select * from SPA_APPOINTMENT_TRN where App_No='AP0001'").Rows[0];
         Assert.Equal("T2", trn["Beautician"]);
-        Assert.Equal(new DateTime(1900, 1, 1, 9, 30, 0), trn["Start_Time"]);
+        Assert.Equal(new DateTime(1900, 1, 1, 9, 0, 0), trn["Start_Time"]);
         Assert.Equal("O", Db.Scalar("select Status from SPA_APPOINTMENT where App_No='AP0001'"));
         Assert.Equal("AP0002", Db.Scalar("select App_No from SPA_CONFIG"));
+    }
+
+    [Fact]
+    public void AnAppointmentWhoseLineCannotBeStoredLeavesNothing()
+    {
+        var f = Booking(1, "T2", "11:00");
+        Ui.Get<ComboBox>(f, "cboItem").SelectedValue = 1;
+        Ui.Get<TextBox>(f, "txtQty").Text = "1";
+        Ui.Call(f, "btnAdd_Click");
+        Assert.Contains("Duplicate", string.Join("", Ui.Modal(() => Ui.Call(f, "btnOK_Click"))));
+        Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_APPOINTMENT")));
+        Ui.Get<DataGridView>(f, "grd").Rows.RemoveAt(1);
+        Ui.Call(f, "btnOK_Click");
+        Assert.Equal("AP0001 1", Db.Scalar("select concat(max(App_No),' ',count(*)) from SPA_APPOINTMENT"));
+    }
+
+    [Fact]
+    public void ChartShowsTheDaysSlotsAndOnlyOpenBookings()
+    {
+        Db.Exec("insert into SPA_APPOINTMENT(DT,App_No,App_Date,Client_ID,Status) values(@p0,'A1',@p0,5,'O'),(@p0,'A2',@p0,5,'C')", Day);
+        Db.Exec("insert into SPA_APPOINTMENT_TRN(DT,App_No,ID,Qty,Beautician,Start_Time,Duration) values(@p0,'A1',1,1,'T2','10:00','60'),(@p0,'A2',1,1,'T1','10:00','60')", Day);
+        var f = Show<frmAppointment>();
+        var chart = Ui.Get<DataGridView>(f, "grdchart");
+        Assert.Equal("09:00", chart.Rows[0].Cells[0].Value);
+        Assert.Equal(Color.Red, chart.Rows[2].Cells["T2"].Style.BackColor);
+        Assert.NotEqual(Color.Red, chart.Rows[2].Cells["T1"].Style.BackColor);
+
+        // A loaded appointment (durations shown as "60.00") is shown once and may be placed again.
+        Ui.Get<TextBox>(f, "txtRefNo").Text = "A1";
+        Ui.Call(f, "filldata");
+        Ui.Call(f, "filldata");
+        var grd = Ui.Get<DataGridView>(f, "grd");
+        Assert.Equal(1, grd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+        Ui.Get<DateTimePicker>(f, "dtbook").Value = Day.AddDays(1);
+        Ui.Call(f, "btnSubmit_Click");
+        Assert.Equal("09:00", grd.Rows[0].Cells[5].Value);
     }
 
     [Fact]
@@ -274,6 +383,8 @@ public class SpaScreensTests : IDisposable
         Db.Exec("insert into SPA_APPOINTMENT(DT,App_No,App_Date,Client_ID,Status) values(@p0,'A1',@p0,5,'O'),(@p0,'A2',@p0,5,'O')", Day);
         Db.Exec("insert into SPA_APPOINTMENT_TRN(DT,App_No,ID,Qty,Beautician,Start_Time,Duration) values(@p0,'A1',1,1,'T2','10:00','60')", Day);
         var f = Show<frmAppointment>();
+        Ui.Call(f, "btnArrival_Click");
+        Ui.Call(f, "btnArrival_Click");
         Ui.Call(f, "btnArrival_Click");
         var buttons = Ui.Get<GroupBox>(f, "grpArrival").Controls.OfType<Button>().ToList();
         Assert.Equal(new[] { "A1\nMeera", "A2\nMeera" }, buttons.Select(b => b.Text));

@@ -117,10 +117,12 @@ namespace Main
 			foreach (string s in PrinterSettings.InstalledPrinters)
 			{
 				cboKitchenPrinter1.Items.Add(s);
+				cboKitchenPrinter2.Items.Add(s);
 			}
 			foreach (string s2 in PrinterSettings.InstalledPrinters)
 			{
 				cboBillPrinter1.Items.Add(s2);
+				cboBillPrinter2.Items.Add(s2);
 			}
 			DataSet dataset = globalclass.GetDataset("Select Merchant_Name,UPI_ID from POS_Config", "tbl");
 			foreach (DataRow dataRow in dataset.Tables[0].Rows)

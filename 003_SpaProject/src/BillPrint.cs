@@ -75,9 +75,7 @@ namespace SpaProject
             // Only format 1 builds a report; any other value shows nothing.
             if (BillFormat == 1)
             {
-                ReportDocument cr = new ReportDocument();
-
-                cr = new Report.SPA_Bill_Format1();
+                ReportDocument cr = new Report.SPA_Bill_Format1();
                 
                 cr.SetDataSource(dtbl);
 

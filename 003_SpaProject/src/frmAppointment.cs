@@ -131,9 +131,6 @@ namespace SpaProject
             bindservice();
             bindbeutician();
             dtdate.Value = global.AppDate;
-            // Changing dtbook fires dtbook_ValueChanged, and the chart it builds uses dtstart,
-            // SlotTime and totslot. Those are only read from SPA_Config further down.
-            dtbook.Value = global.AppDate;
             // Only these two roles may change the entry date. Everyone else keeps global.AppDate.
             if (global.objmain.GetUserAdmin()=="VENDORADMIN" || global.objmain.GetUserAdmin()=="SUPPORTADMIN")
             {
@@ -174,6 +171,9 @@ namespace SpaProject
                 }
 
             }
+            // Changing dtbook fires dtbook_ValueChanged, and the chart it builds uses dtstart,
+            // SlotTime and totslot, read from SPA_Config just above.
+            dtbook.Value = global.AppDate;
             ColorButton();
         }
 
@@ -423,9 +423,8 @@ namespace SpaProject
                                     //chk appointment
                                     string et = "";
                                     // The end time is start plus duration, e.g. 10:30 + 45 gives
-                                    // 11:15. Convert.ToInt32 needs a whole number here, and text
-                                    // like "45.00" throws FormatException.
-                                    et = Convert.ToDateTime(cbotime.Items[j].ToString()).AddMinutes(Convert.ToInt32(grd.Rows[i].Cells[6].FormattedValue.ToString())).ToString("HH:mm");
+                                    // 11:15. A loaded duration such as "45.00" counts as 45.
+                                    et = Convert.ToDateTime(cbotime.Items[j].ToString()).AddMinutes(Convert.ToInt32(Convert.ToDouble(grd.Rows[i].Cells[6].FormattedValue.ToString()))).ToString("HH:mm");
                                     // An existing booking occupies Start_Time through Start_Time +
                                     // Duration - 1 minutes. There is a clash if the new start or
                                     // end falls inside that range. For example, a 10:00 booking of
@@ -456,7 +455,7 @@ namespace SpaProject
 
         /// <summary>
         /// Returns true only when all of these hold: a roster covers the date, the slot lies
-        /// strictly inside the shift, the date is not the weekly off day, and no leave covers the
+        /// within the shift, the date is not the weekly off day, and no leave covers the
         /// date. With no roster row the technician is unavailable.
         /// </summary>
         bool CheckEmpAvailable(string userid,DateTime dt,string timeslot,string duration)
@@ -469,12 +468,13 @@ namespace SpaProject
                 // When several roster rows cover the date, only the first is used.
                 DataSet dsshift = GetDatasetParam("Select * from Spa_Shift_Master where S_Name=@shift", new SqlParameter("@shift", ds.Tables[0].Rows[0]["Shift"].ToString()));
               
-                // Both shift ends are excluded: with a 09:00–18:00 shift, 09:00 is refused and
-                // 09:15 is accepted. With no matching shift row, this time check is skipped.
+                // The service must start and end within the shift: with a 09:00–18:00 shift, a
+                // 30-minute service may start from 09:00 to 17:30. With no matching shift row,
+                // this time check is skipped.
                 foreach (DataRow row in dsshift.Tables[0].Rows)
                 {
                    
-                    if (Convert.ToDateTime(timeslot).TimeOfDay > Convert.ToDateTime(row["Start_Time"]).TimeOfDay && Convert.ToDateTime(timeslot).TimeOfDay < Convert.ToDateTime(row["End_Time"]).TimeOfDay)
+                    if (Convert.ToDateTime(timeslot).TimeOfDay >= Convert.ToDateTime(row["Start_Time"]).TimeOfDay && Convert.ToDateTime(timeslot).AddMinutes(Convert.ToDouble(duration)).TimeOfDay <= Convert.ToDateTime(row["End_Time"]).TimeOfDay)
                     {
                     }
                     else
@@ -595,8 +595,10 @@ namespace SpaProject
                     using (SqlConnection conn = new SqlConnection(global.ConnString))
                     {
                         conn.Open();
+                        // Header, lines and counter are written together or, on an error, not at all.
+                        SqlTransaction tr = conn.BeginTransaction();
                         string sql = "INSERT INTO SPA_APPOINTMENT \r\n                          (DT, App_No, App_Date, Client_ID,Status,Time, UserID, Client_Type)\r\n                          VALUES (@dt, @AppNo, @AppDate, @ClientID, @Status, @time, @Userid, @ClientType)";
-                        using(SqlCommand cmd = new SqlCommand(sql, conn))
+                        using(SqlCommand cmd = new SqlCommand(sql, conn, tr))
                         {
                             // The header row's DT is the entry date (dtdate) and App_Date is the
                             // booking date. The detail rows below store the booking date in DT,
@@ -618,7 +620,7 @@ namespace SpaProject
                             if (grd.Rows[j].Cells[1].FormattedValue.ToString() !="")
                             {
                                 sql = "INSERT INTO SPA_Appointment_TRN \r\n                            (DT, App_No, ID, Qty, Beautician, Start_Time, Duration)\r\n                            VALUES (@dt, @appno, @id, @qty, @beautician, @starttime, @duration)";
-                                using(SqlCommand cmd = new SqlCommand(sql, conn))
+                                using(SqlCommand cmd = new SqlCommand(sql, conn, tr))
                                 {
                                     cmd.Parameters.AddWithValue("@dt", dtbook.Value.ToString("yyyy/MM/dd"));
                                     cmd.Parameters.AddWithValue("@appno", txtRefNo.Text.ToString());
@@ -637,11 +639,12 @@ namespace SpaProject
                         // The counter moves on only after every line is inserted. btnClear then
                         // reads the new value into txtRefNo.
                         sql = "UPDATE SPA_Config Set App_No=@slipno";
-                        using(SqlCommand cmd = new SqlCommand(sql, conn))
+                        using(SqlCommand cmd = new SqlCommand(sql, conn, tr))
                         {
                             cmd.Parameters.AddWithValue("@slipno", global.GetNextNumber(txtRefNo.Text));
                             cmd.ExecuteNonQuery();
                         }
+                        tr.Commit();
                     }
                     btnClear_Click(this, new EventArgs());
 
@@ -649,7 +652,8 @@ namespace SpaProject
                 }
                 catch (Exception ex)
                 {
-                    // On any error the message is shown and the form keeps its entries.
+                    // On any error nothing is stored; the message is shown and the form keeps its
+                    // entries.
                     MessageBox.Show(ex.Message.ToString(),"Error");
                 }
             }
@@ -688,7 +692,7 @@ namespace SpaProject
                 dgvtxt1.HeaderText = row["Name"].ToString();
                 dgvtxt1.Width = 100;
                 grdchart.Columns.Add(dgvtxt1);
-                DataSet ds = GetDatasetParam("Select * from Spa_Appointment_Trn where Beautician=@userid and DT='" + dtbook.Value.ToString("yyyy/MM/dd") + "' order by Start_Time", new SqlParameter("@userid", row["userid"].ToString()));
+                DataSet ds = GetDatasetParam("Select * from Spa_Appointment_Trn where Beautician=@userid and DT='" + dtbook.Value.ToString("yyyy/MM/dd") + "' and App_No not in(select App_No from Spa_Appointment where status='C') order by Start_Time", new SqlParameter("@userid", row["userid"].ToString()));
                 foreach(DataRow row1 in ds.Tables[0].Rows)
                 {
                     DateTime start_time = Convert.ToDateTime(row1["Start_Time"]);
@@ -737,6 +741,8 @@ namespace SpaProject
             SqlCommand cmd = new SqlCommand();
             // Only open ('O') appointments whose entry date equals dtdate get a button.
             DataSet ds = global.GetDataset("select * from Spa_Appointment where status='O' and DT='" + dtdate.Value.ToString("yyyy/MM/dd") + "'", "tbl");
+            // The buttons of the last showing go first.
+            while (grpArrival.Controls.Count > 0) grpArrival.Controls[0].Dispose();
             int x = 0, y = 0;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
@@ -828,6 +834,7 @@ namespace SpaProject
                 editmode = true;
                 txtClientID.Text = ds.Tables[0].Rows[0]["Client_ID"].ToString();
                 txtClientName.Text = ds.Tables[0].Rows[0]["GuestName"].ToString();
+                grd.Rows.Clear();
                 foreach(DataRow row in ds.Tables[0].Rows)
                 {
                     // The gender cell stays blank, and Duration is written with two decimals.

@@ -107,6 +107,8 @@ namespace SpaProject
         private string taxid = "";
         private bool bolopen = false;
         private int taxcount = 0;
+        /// <summary>The transaction of the save under way, or null.</summary>
+        private SqlTransaction saveTransaction;
 
         public frmBillModify()
         {
@@ -131,11 +133,20 @@ namespace SpaProject
         }
 
         /// <summary>
-        /// Each call opens its own connection and runs on its own, so a series of calls is not one
-        /// unit. Statements that already ran stay applied if a later one throws.
+        /// During a save the statement runs in the save's transaction. Otherwise each call opens
+        /// its own connection and runs on its own.
         /// </summary>
         private void ExecuteParamNonQuery(string query, params SqlParameter[] parameters)
         {
+            if (this.saveTransaction != null)
+            {
+                using (SqlCommand sqlCommand = new SqlCommand(query, this.saveTransaction.Connection, this.saveTransaction))
+                {
+                    sqlCommand.Parameters.AddRange(parameters);
+                    sqlCommand.ExecuteNonQuery();
+                }
+                return;
+            }
             using (SqlConnection connection = new SqlConnection(global.ConnString))
             {
                 connection.Open();
@@ -476,8 +487,8 @@ namespace SpaProject
                 };
                 this.grd.Rows.Add(values);
                 // An item in the 'Prepaid' category shows the card panel with the next card number
-                // from SPA_Config. Adding any other item hides it again, and save creates a card
-                // only while the panel is visible.
+                // from SPA_Config. Adding any other item hides it again unless a prepaid item is
+                // still listed, and save creates a card only while the panel is visible.
                 DataSet dataset = this.GetParamDataset("select ID from spa_Product_mst where ID=@id and CATID in(Select ID From SPA_Cat_MST where Group_Name='Prepaid')", new SqlParameter("@id", this.cboItem.SelectedValue.ToString()));
                 if (dataset.Tables[0].Rows.Count > 0)
                 {
@@ -486,7 +497,13 @@ namespace SpaProject
                         this.txtCardNo.Text = dataRow[0].ToString();
                 }
                 else
-                    this.panelcard.Visible = false;
+                {
+                    // Another item keeps the panel while a prepaid item is still listed.
+                    bool prepaid = false;
+                    foreach (DataGridViewRow row in (IEnumerable)this.grd.Rows)
+                        if (row.Cells[1].Value != null && this.GetParamDataset("select ID from spa_Product_mst where ID=@id and CATID in(Select ID From SPA_Cat_MST where Group_Name='Prepaid')", new SqlParameter("@id", row.Cells[1].Value.ToString())).Tables[0].Rows.Count > 0) prepaid = true;
+                    this.panelcard.Visible = prepaid;
+                }
                 this.showData();
                 this.clear();
             }
@@ -531,7 +548,7 @@ namespace SpaProject
                     Subtotal += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString());
                     // Discount for the line is amount × Disc% / 100, e.g. 300 × 10 / 100 = 30.
                     num2 += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0;
-                    num4 += Convert.ToDouble(this.grd.Rows[index1].Cells[9].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString());
+                    num4 += Convert.ToDouble(this.grd.Rows[index1].Cells[6].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString());
                     bool flag1 = false;
                     // CalculateTax gets the tax ID, the line amount and the discount amount. It
                     // returns records split by character 2, each holding name, tax and taxable
@@ -716,7 +733,8 @@ namespace SpaProject
                     this.cboPaymentMode.SelectedValue.ToString(),
                     this.cboPaymentMode.Text,
                     this.txtpayamt.Text,
-                    this.cbocardno.Text,
+                    // Only a card payment mode carries the card chosen for it.
+                    this.panelcardbalance.Visible ? this.cbocardno.Text : "",
                     "Delete"
                 };
                 this.grdPayment.Rows.Add(values);
@@ -746,7 +764,7 @@ namespace SpaProject
             {
                 int num = (int)MessageBox.Show("Client Name Can't be Blank", "Client");
             }
-            else if (this.grd.Rows.Count == 0)
+            else if (this.grd.Rows.Count == 0 || this.grd.Rows[0].IsNewRow)
             {
                 int num = (int)MessageBox.Show("No Item Added", "Item");
             }
@@ -761,9 +779,8 @@ namespace SpaProject
                     if (this.grdPayment.Rows[index].Cells[1].FormattedValue.ToString() != "")
                         num1 += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue.ToString());
                 }
-                // Payments and grand total are compared as doubles with exact equality. Paid rows
-                // must add up to exactly the value shown in txtGrandTotal.
-                if (num1 != Convert.ToDouble(this.txtGrandTotal.Text))
+                // Paid rows, summed to the paisa, must equal the value shown in txtGrandTotal.
+                if (Math.Round(num1, 2) != Convert.ToDouble(this.txtGrandTotal.Text))
                 {
                     int num2 = (int)MessageBox.Show("Bill Amount and Payment Amount Not Same");
                 }
@@ -771,6 +788,11 @@ namespace SpaProject
                 {
                     try
                     {
+                        // The deletes and writes below run in one transaction, so a failure
+                        // before its commit leaves the stored bill and card balances as they were.
+                        SqlConnection saveConnection = new SqlConnection(global.ConnString);
+                        saveConnection.Open();
+                        this.saveTransaction = saveConnection.BeginTransaction();
                         // The four deletes cover the master, line, tax and receipt tables for this
                         // bill number before anything is inserted again.
                         this.ExecuteParamNonQuery("delete from SPA_Bill_Mst where Bill_No=@billno", new SqlParameter("@billno", this.txtRefNo.Text));
@@ -810,9 +832,8 @@ namespace SpaProject
                                 }
                             }
                         }
-                        using (SqlConnection sqlConnection = new SqlConnection(global.ConnString))
+                        using (SqlConnection sqlConnection = saveConnection)
                         {
-                            sqlConnection.Open();
                             string cmdText = "INSERT INTO SPA_BILL_MST \r\n                          (DT, Bill_No, Flag, Status, UserID, Time, Sub_Total, Discount,CGST,SGST,Roundoff,Total,Client_ID,OTH)\r\n                          VALUES (@dt, @BillNo, @flag, @status, @userid, @time, @subtotal, @discount,@cgst,@sgst,@roundoff,@Total,@clientid,@Oth)";
                             // Sums the hidden per-line CGST, SGST and OTH cells for the master
                             // row. Rows without an item ID are skipped.
@@ -828,7 +849,7 @@ namespace SpaProject
                                     num4 += Convert.ToDouble(this.grd.Rows[index].Cells[13].FormattedValue.ToString());
                                 }
                             }
-                            using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection))
+                            using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                             {
                                 sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
                                 sqlCommand.Parameters.AddWithValue("@slipno", (object)this.txtRefNo.Text.ToString());
@@ -856,7 +877,7 @@ namespace SpaProject
                                 if (Convert.ToDouble(frmBillModify.m_strTax[index, 2]) != 0.0)
                                 {
                                     cmdText = "insert into SPA_BILL_TAX(DT,Bill_No,TAXID,TAXABLE,TAX) values(@dt,@billno,@taxid,@taxable,@tax)";
-                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection))
+                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
                                         sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
                                         sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
@@ -872,7 +893,7 @@ namespace SpaProject
                                 if (this.grd.Rows[index].Cells[1].FormattedValue.ToString() != "")
                                 {
                                     cmdText = "INSERT INTO SPA_BILL_TRN \r\n                            (DT, Bill_No, SN, ID, Qty, Rate, Disc, Amount,CGST,SGST,TECHNICIAN,Oth,TaxID)\r\n                            VALUES (@dt, @billno, @sn, @id, @qty, @rate, @disc, @amount,@cgst,@sgst,@technician,@oth,@taxid)";
-                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection))
+                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
                                         sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
                                         sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
@@ -896,7 +917,7 @@ namespace SpaProject
                                 if (this.grdPayment.Rows[index].Cells[1].FormattedValue.ToString() != "")
                                 {
                                     cmdText = "INSERT INTO SPA_REC_TRN \r\n                            (DT, Bill_No, SN, ID, Amount, cardNo, Remark)\r\n                            VALUES (@dt, @billno, @sn, @id, @amount, @cardno,@remark)";
-                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection))
+                                    using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
                                         sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
                                         sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
@@ -927,11 +948,12 @@ namespace SpaProject
                                 }
                             }
                             // A new prepaid card starts with First and Balance both set to the
-                            // subtotal, which is before discount and tax.
+                            // subtotal, which is before discount and tax; its payments on other
+                            // bills then come off the balance.
                             if (this.panelcard.Visible)
                             {
                                 cmdText = "Insert into Spa_Card_Mst(Card_No,DT,First,Balance,Client_ID,Ref_No) values(@cardno,@dtdt,@subtotal,@subtotal1,@clientid,@ref)";
-                                using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection))
+                                using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                 {
                                     sqlCommand.Parameters.AddWithValue("@cardno", (object)this.txtCardNo.Text);
                                     sqlCommand.Parameters.AddWithValue("@dtdt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
@@ -941,8 +963,12 @@ namespace SpaProject
                                     sqlCommand.Parameters.AddWithValue("@ref", (object)this.txtRefNo.Text);
                                     sqlCommand.ExecuteNonQuery();
                                 }
+                                // What the card already paid on other bills stays spent.
+                                this.ExecuteParamNonQuery("update Spa_Card_Mst set Balance=First-coalesce((select sum(Pay) from Spa_Card_Trn where Card_No=@cardno),0) where Card_No=@cardno", new SqlParameter("@cardno", this.txtCardNo.Text));
                             }
+                            this.saveTransaction.Commit();
                         }
+                        this.saveTransaction = null;
                         // Printing runs only after every write has succeeded; then the screen is
                         // reset.
                         BillPrint billPrint = new BillPrint();
@@ -951,8 +977,10 @@ namespace SpaProject
                     }
                     catch (Exception ex)
                     {
-                        // Any failure only shows its message. Writes made before it are not
-                        // undone.
+                        // A failure before the commit closes the connection, which undoes the
+                        // save's deletes and writes; then its message is shown.
+                        this.saveTransaction?.Connection?.Dispose();
+                        this.saveTransaction = null;
                         int num2 = (int)MessageBox.Show(ex.Message.ToString(), "Error");
                     }
                 }
@@ -1055,6 +1083,8 @@ namespace SpaProject
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='S' and a.Status<>'C' ";
             else
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='P' and a.Status<>'C' ";
+            // The bill shown before gives way to the chosen one.
+            this.btnClear_Click((object)this, new EventArgs());
             this.txtRefNo.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
             if (!(this.txtRefNo.Text != ""))
                 return;

@@ -444,7 +444,14 @@ namespace SpaProject
                     txtCardNo.Text = r[0].ToString();
                 }
             }
-            else panelcard.Visible = false;
+            else
+            {
+                // Another item keeps the panel while a prepaid item is still listed.
+                bool prepaid = false;
+                foreach (DataGridViewRow r in grd.Rows)
+                    if (r.Cells[1].Value != null && GetParamDataset("select ID from spa_Product_mst where ID=@id and CATID in(Select ID From SPA_Cat_MST where Group_Name='Prepaid')", new SqlParameter("@id", r.Cells[1].Value.ToString())).Tables[0].Rows.Count > 0) prepaid = true;
+                panelcard.Visible = prepaid;
+            }
 
             showData();
             clear();
@@ -495,7 +502,7 @@ namespace SpaProject
                     total = total + Convert.ToDouble(grd.Rows[i].Cells[8].FormattedValue.ToString());
                     // The line discount is Amount × Disc% / 100. For example, 300 × 10 / 100 = 30.
                     disctotal = disctotal + ((Convert.ToDouble(grd.Rows[i].Cells[8].FormattedValue.ToString())) * Convert.ToDouble(grd.Rows[i].Cells[7].FormattedValue.ToString()) / 100);
-                    subtotal = subtotal + (Convert.ToDouble(grd.Rows[i].Cells[9].FormattedValue.ToString()) * Convert.ToDouble(grd.Rows[i].Cells[5].FormattedValue.ToString()));
+                    subtotal = subtotal + (Convert.ToDouble(grd.Rows[i].Cells[6].FormattedValue.ToString()) * Convert.ToDouble(grd.Rows[i].Cells[5].FormattedValue.ToString()));
                     flag = false;
 
                     // CalculateTax returns records separated by char 2, with each record's fields
@@ -681,7 +688,8 @@ namespace SpaProject
                     return;
                 }
             }
-            string[] str = { cboPaymentMode.SelectedValue.ToString(), cboPaymentMode.Text, txtpayamt.Text, cbocardno.Text, "Delete" };
+            // Only a card payment mode carries the card chosen for it.
+            string[] str = { cboPaymentMode.SelectedValue.ToString(), cboPaymentMode.Text, txtpayamt.Text, panelcardbalance.Visible ? cbocardno.Text : "", "Delete" };
             grdPayment.Rows.Add(str);
 
             cboPaymentMode.SelectedIndex = -1;
@@ -703,7 +711,7 @@ namespace SpaProject
                 MessageBox.Show("Client Name Can't be Blank", "Client");
                 return;
             }
-            if (grd.Rows.Count == 0)
+            if (grd.Rows.Count == 0 || grd.Rows[0].IsNewRow)
             {
                 MessageBox.Show("No Item Added", "Item");
                 return;
@@ -724,9 +732,8 @@ namespace SpaProject
                     if (grdPayment.Rows[i].Cells[3].FormattedValue.ToString() != "") mode = "C";
                 }
             }
-            // The save is refused unless the payments sum exactly to the grand total. Both values
-            // come from two-decimal strings.
-            if (tot != Convert.ToDouble(txtGrandTotal.Text))
+            // The save is refused unless the payments, summed to the paisa, equal the grand total.
+            if (Math.Round(tot, 2) != Convert.ToDouble(txtGrandTotal.Text))
             {
                 MessageBox.Show("Bill Amount and Payment Amount Not Same");
                 return;
@@ -764,6 +771,8 @@ namespace SpaProject
                 using (SqlConnection cn = new SqlConnection(global.ConnString))
                 {
                     cn.Open();
+                    // Every write of the bill is made together or, on an error, not at all.
+                    SqlTransaction tr = cn.BeginTransaction();
                     string str = "INSERT INTO SPA_BILL_MST \r\n                          (DT, Bill_No, Flag, Status, UserID, Time, Sub_Total, Discount,CGST,SGST,Roundoff,Total,Client_ID,OTH)\r\n                          VALUES (@dt, @BillNo, @flag, @status, @userid, @time, @subtotal, @discount,@cgst,@sgst,@roundoff,@Total,@clientid,@Oth)";
                     double cgst = 0;
                     double sgst = 0;
@@ -779,7 +788,7 @@ namespace SpaProject
                             oth = oth + Convert.ToDouble(grd.Rows[i].Cells[13].FormattedValue.ToString());
                         }
                     }
-                    using (SqlCommand cmd = new SqlCommand(str, cn))
+                    using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                     {
                         // Dates are sent as "yyyy/MM/dd" strings and the time as "HH:mm".
                         cmd.Parameters.AddWithValue("@dt", dt.Value.ToString("yyyy/MM/dd"));
@@ -809,7 +818,7 @@ namespace SpaProject
                         if (Convert.ToDouble(m_strTax[i, 2]) != 0)
                         {
                             str = "insert into SPA_BILL_TAX(DT,Bill_No,TAXID,TAXABLE,TAX) values(@dt,@billno,@taxid,@taxable,@tax)";
-                            using (SqlCommand cmd = new SqlCommand(str, cn))
+                            using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                             {
                                 cmd.Parameters.AddWithValue("@dt", dt.Value.ToString("yyyy/MM/dd"));
                                 cmd.Parameters.AddWithValue("@billno", txtRefNo.Text.ToString());
@@ -825,7 +834,7 @@ namespace SpaProject
                         if (grd.Rows[i].Cells[1].FormattedValue.ToString() != "")
                         {
                             str = "INSERT INTO SPA_BILL_TRN \r\n                            (DT, Bill_No, SN, ID, Qty, Rate, Disc, Amount,CGST,SGST,TECHNICIAN,Oth,TaxID)\r\n                            VALUES (@dt, @billno, @sn, @id, @qty, @rate, @disc, @amount,@cgst,@sgst,@technician,@oth,@taxid)";
-                            using (SqlCommand cmd = new SqlCommand(str, cn))
+                            using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                             {
                                 cmd.Parameters.AddWithValue("@dt", dt.Value.ToString("yyyy/MM/dd"));
                                 cmd.Parameters.AddWithValue("@billno", txtRefNo.Text.ToString());
@@ -849,7 +858,7 @@ namespace SpaProject
                         if (grdPayment.Rows[i].Cells[1].FormattedValue.ToString() != "")
                         {
                             str = "INSERT INTO SPA_REC_TRN \r\n                            (DT, Bill_No, SN, ID, Amount, cardNo, Remark)\r\n                            VALUES (@dt, @billno, @sn, @id, @amount, @cardno,@remark)";
-                            using (SqlCommand cmd = new SqlCommand(str, cn))
+                            using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                             {
                                 cmd.Parameters.AddWithValue("@dt", dt.Value.ToString("yyyy/MM/dd"));
                                 cmd.Parameters.AddWithValue("@billno", txtRefNo.Text.ToString());
@@ -867,7 +876,7 @@ namespace SpaProject
                             if (grdPayment.Rows[i].Cells[3].FormattedValue.ToString() != "")
                             {
                                 str = "insert into spa_card_trn(card_No,DT,Rec,Pay,Client_ID,Ref_No) Values(@cardno,@dt,0,@pay,@clientid,@refno)";
-                                using (SqlCommand cmd = new SqlCommand(str, cn))
+                                using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                                 {
                                     cmd.Parameters.AddWithValue("@cardno", grdPayment.Rows[i].Cells[3].FormattedValue.ToString());
                                     cmd.Parameters.AddWithValue("@dt", dt.Value.ToString("yyyy/MM/dd"));
@@ -877,7 +886,7 @@ namespace SpaProject
                                     cmd.ExecuteNonQuery();
                                 }
                                 str = "Update spa_card_mst set Balance=balance-@amount where Card_no=@cardno";
-                                using (SqlCommand cmd = new SqlCommand(str, cn))
+                                using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                                 {
                                     cmd.Parameters.AddWithValue("@amount", grdPayment.Rows[i].Cells[2].FormattedValue.ToString());
                                     cmd.Parameters.AddWithValue("@cardno", grdPayment.Rows[i].Cells[3].FormattedValue.ToString());
@@ -890,7 +899,7 @@ namespace SpaProject
                     }
                     str = "UPDATE SPA_Config Set SBill_No=@slipno";
                     if (optProduct.Checked) str = "UPDATE SPA_Config Set PBill_No=@slipno";
-                    using (SqlCommand cmd = new SqlCommand(str, cn))
+                    using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                     {
                         // The config bill number is advanced only after every bill, tax, item and
                         // payment insert above has run without throwing.
@@ -903,7 +912,7 @@ namespace SpaProject
                     if (panelcard.Visible)
                     {
                         str = "Insert into Spa_Card_Mst(Card_No,DT,First,Balance,Client_ID,Ref_No) values(@cardno,@dtdt,@subtotal,@subtotal1,@clientid,@ref)";
-                        using (SqlCommand cmd = new SqlCommand(str, cn))
+                        using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                         {
                             cmd.Parameters.AddWithValue("@cardno", txtCardNo.Text);
                             cmd.Parameters.AddWithValue("@dtdt", dt.Value.ToString("yyyy/MM/dd"));
@@ -914,7 +923,7 @@ namespace SpaProject
                             cmd.ExecuteNonQuery();
                         }
                         str = "update Spa_Config Set Prepaid_cardno=@pcardno";
-                        using (SqlCommand cmd = new SqlCommand(str, cn))
+                        using (SqlCommand cmd = new SqlCommand(str, cn, tr))
                         {
 
                             cmd.Parameters.AddWithValue("@pcardno", global.GetNextNumber(txtCardNo.Text));
@@ -923,12 +932,13 @@ namespace SpaProject
                         }
 
                     }
-
+                    tr.Commit();
 
 
                 }
                 // Printing and the form reset happen only when every write succeeded. On any
-                // exception the message is shown and the screen keeps its data.
+                // exception before the commit nothing is stored; the message is shown and the
+                // screen keeps its data.
                 report = new BillPrint();
                 report.PrintBill(txtRefNo.Text, dt.Value);
 

@@ -344,6 +344,8 @@ namespace SpaProject
         {
             // Get the client rectangle of the MdiClient control
             Rectangle clientRect = ((MdiClient)sender).ClientRectangle;
+            // An empty area, such as that of a minimised window, has nothing to paint.
+            if (clientRect.Width == 0 || clientRect.Height == 0) return;
 
             // Apply the gradient to the background of the MdiClient area
             using (LinearGradientBrush brush = new LinearGradientBrush(clientRect, Color.Goldenrod, Color.DarkRed, LinearGradientMode.Vertical))

@@ -44,6 +44,22 @@ namespace System.Data.SqlClient
         public void Open() => Inner.Open();
         public void Close() => Inner.Close();
         public void Dispose() => Inner.Dispose();
+        public SqlTransaction BeginTransaction() => new SqlTransaction(this);
+    }
+
+    /// <summary>A transaction on one open connection; closing the connection before Commit rolls it back.</summary>
+    public sealed class SqlTransaction
+    {
+        internal readonly MySqlTransaction Inner;
+
+        internal SqlTransaction(SqlConnection connection)
+        {
+            Connection = connection;
+            Inner = connection.Inner.BeginTransaction();
+        }
+
+        public SqlConnection Connection { get; private set; }
+        public void Commit() { Inner.Commit(); Connection = null; }
     }
 
     public sealed class SqlParameter
@@ -82,14 +98,19 @@ namespace System.Data.SqlClient
             CommandText = commandText;
             Connection = connection;
         }
+        public SqlCommand(string commandText, SqlConnection connection, SqlTransaction transaction) : this(commandText, connection)
+        {
+            Transaction = transaction;
+        }
 
         public string CommandText { get; set; }
         public SqlConnection Connection { get; set; }
+        public SqlTransaction Transaction { get; set; }
         public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 
         internal MySqlCommand ToMySql()
         {
-            var cmd = new MySqlCommand(SqlServerText.Translate(CommandText), Connection?.Inner);
+            var cmd = new MySqlCommand(SqlServerText.Translate(CommandText), Connection?.Inner, Transaction?.Inner);
             foreach (var p in Parameters)
                 cmd.Parameters.AddWithValue(p.ParameterName, SqlServerText.Value(p.Value));
             return cmd;

@@ -142,9 +142,8 @@ namespace SpaProject.Report
 
                     }
                 
-                ReportDocument crdocument = new ReportDocument();
                 // Both options feed this same report; only the header formula text differs.
-                crdocument=new SPA_SALE_COLLECTION();
+                ReportDocument crdocument = new SPA_SALE_COLLECTION();
                 crdocument.SetDataSource(dt);
                 DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
                 // Subreport 0 receives the company name and address lines.
@@ -202,8 +201,7 @@ namespace SpaProject.Report
 
                 }
 
-                ReportDocument crdocument = new ReportDocument();
-                crdocument = new SPA_SALE_COLLECTION();
+                ReportDocument crdocument = new SPA_SALE_COLLECTION();
                 crdocument.SetDataSource(dt);
                 DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
                 crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);

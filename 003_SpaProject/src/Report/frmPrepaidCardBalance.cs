@@ -49,8 +49,7 @@ namespace SpaProject.Report
             }else if(optcardno.Checked==true)
                  ds = @global.GetDataset("Select Card_No,Balance,GuestName from SPA_CARD_MST a, POS_Guest b where a.Client_ID=b.ID and Balance<>0 order by a.card_No", "tbl");
 
-            ReportDocument crdocument = new ReportDocument();
-            crdocument = new SPA_PREPAID_CARD_BALANCE();
+            ReportDocument crdocument = new SPA_PREPAID_CARD_BALANCE();
             crdocument.SetDataSource(ds);
             DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
