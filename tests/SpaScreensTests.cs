@@ -248,11 +248,19 @@ public class SpaScreensTests : IDisposable
         Ui.Call(m, "filldata");
         SaveBill(m);
         Assert.Equal(410.0, Db.Scalar("select Balance from SPA_CARD_MST where Card_No='PC0001'"));
+        // ... and a service added to it keeps the card.
+        Ui.Get<TextBox>(m, "txtRefNo").Text = "SB0009";
+        Ui.Call(m, "filldata");
+        AddLine(m, 4, "T2");
+        Pay(m, 1);
+        SaveBill(m);
+        Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_CARD_MST where Card_No='PC0001' and Ref_No='SB0009'")));
     }
 
     [Fact]
     public void BillModifyRewritesTheChosenBill()
     {
+        Db.Exec("insert into SPA_PRODUCT_MST(ID,Name,CATID,Rate,Is_Open,Status,Duration) values(6,'Steam',1,100,0,'A','30')");
         var b = NewBill(5);
         AddLine(b, 1, "T1");
         Pay(b, 1);
@@ -281,6 +289,8 @@ public class SpaScreensTests : IDisposable
         Assert.Contains("Duplicate", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
         Ui.Get<DataGridView>(f, "grd").Rows.Clear();
         Assert.Contains("No Item Added", string.Join("", Ui.Modal(() => Ui.Call(f, "btnSave_Click"))));
+        AddLine(f, 6, "T1");
+        Assert.Equal("100.00", Ui.Get<TextBox>(f, "txtGrandTotal").Text);
         Assert.Equal(1180.0, Db.Scalar("select Total from SPA_BILL_MST where Bill_No='SB0009'"));
         Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from SPA_BILL_TRN where Bill_No='SB0009'")));
         Assert.Equal(1180.0, Convert.ToDouble(Db.Scalar("select sum(AMOUNT) from SPA_REC_TRN where Bill_No='SB0009'")));
