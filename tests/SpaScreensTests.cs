@@ -383,6 +383,13 @@ public class SpaScreensTests : IDisposable
         Db.Exec("insert into SPA_APPOINTMENT_TRN(DT,App_No,ID,Qty,Beautician,Start_Time,Duration) values('2026-03-11','X1',1,1,'T2','10:00','60')");
         var free = Booking(1, "T2", "11:00");
         Assert.Equal("11:00", Ui.Get<DataGridView>(free, "grd").Rows[0].Cells[5].Value);
+        // A second service of the same booking waits for her first one to end.
+        Ui.Get<ComboBox>(free, "cboItem").SelectedValue = 1;
+        Ui.Get<TextBox>(free, "txtQty").Text = "1";
+        Ui.Get<ComboBox>(free, "cboBeautician").SelectedValue = "T2";
+        Ui.Call(free, "btnAdd_Click");
+        Ui.Call(free, "btnSubmit_Click");
+        Assert.Equal("12:00", Ui.Get<DataGridView>(free, "grd").Rows[1].Cells[5].Value);
         var taken = Booking(1, "T2", "10:30");
         Assert.Equal("", Ui.Get<DataGridView>(taken, "grd").Rows[0].Cells[5].Value);
     }
