@@ -434,9 +434,10 @@ namespace SpaProject
                                     DataSet ds1 = GetDatasetParam("Select * from SPA_Appointment_Trn where Beautician=@userid and DT='" + dtbook.Value.ToString("yyyy/MM/dd") + "' and ('" + cbotime.Items[j].ToString()  + "' between Start_Time    and DateAdd(n,Duration-1, Start_Time) or '" + et  + "' between Start_Time and DateAdd(n,Duration-1, Start_Time)) and App_No not in(select App_No from Spa_Appointment where status='C' and App_Date='" + dtbook.Value.ToString("yyyy/MM/dd") + "')", new SqlParameter("@userid", rowemp["userid"].ToString()));
                                     // The services placed above in this booking hold her time too.
                                     bool taken = false;
+                                    string name = findbeauticianname(rowemp["userid"].ToString());
                                     for (int k = 0; k < i; k++)
                                     {
-                                        if (grd.Rows[k].Cells[5].FormattedValue.ToString() == "" || grd.Rows[k].Cells[4].FormattedValue.ToString() != findbeauticianname(rowemp["userid"].ToString())) continue;
+                                        if (grd.Rows[k].Cells[5].FormattedValue.ToString() == "" || grd.Rows[k].Cells[4].FormattedValue.ToString() != name) continue;
                                         DateTime ks = Convert.ToDateTime(grd.Rows[k].Cells[5].FormattedValue.ToString());
                                         if (Convert.ToDateTime(cbotime.Items[j].ToString()) < ks.AddMinutes(Convert.ToDouble(grd.Rows[k].Cells[6].FormattedValue.ToString())) && Convert.ToDateTime(et) > ks) taken = true;
                                     }
