@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using NetErpDll;
 
 namespace Main
 {
@@ -96,7 +97,7 @@ namespace Main
 		private DataSet GetPrinterDataset(string flag)
 		{
 			SqlCommand sqlCommand = new SqlCommand("Select * from POS_Printer where MachineName=@MachineName and flag=@flag", globalclass.conn);
-			sqlCommand.Parameters.AddWithValue("@MachineName", objmain.MachineName);
+			sqlCommand.Parameters.AddWithValue("@MachineName", ErpDll.MachineName);
 			sqlCommand.Parameters.AddWithValue("@flag", flag);
 			DataSet dataset = new DataSet();
 			new SqlDataAdapter(sqlCommand).Fill(dataset, "tbl");
@@ -201,7 +202,7 @@ namespace Main
 				cboBill.Text = "3";
 			}
 			SqlCommand sqlCommand = new SqlCommand();
-			sqlCommand.Parameters.AddWithValue("@MachineName", objmain.MachineName);
+			sqlCommand.Parameters.AddWithValue("@MachineName", ErpDll.MachineName);
 			// @Printer is added once with an empty value so each insert below can set it by name.
 			// The delete statements ignore it.
 			sqlCommand.Parameters.AddWithValue("@Printer", "");

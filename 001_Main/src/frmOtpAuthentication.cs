@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using NetErpDll;
 
 namespace Main
 {
@@ -29,7 +30,7 @@ namespace Main
                     if (dr["FBK"].ToString() != "")
                         chkftpbackup.Checked = Convert.ToBoolean(dr["FBK"]);
 
-                    objmain objm = new objmain();
+                    ErpDll objm = new ErpDll();
                     if (dr["Otp_Mobile"].ToString() != "")
                     {
                         txtMobile.Text = objm.Decrypt_Password(dr["Otp_Mobile"].ToString());
@@ -85,7 +86,7 @@ namespace Main
 
         private void btnok_Click(object sender, EventArgs e)
         {
-            objmain objm = new objmain();
+            ErpDll objm = new ErpDll();
             String s = "";
             // Appends one "1#" or "0#" per box in the fixed index order. For example, only bill
             // modify and NC bill checked gives "1#0#0#0#0#0#0#0#0#0#1#0#".

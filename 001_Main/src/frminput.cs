@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using NetErpDll;
 
 namespace Main
 {
@@ -24,7 +25,7 @@ namespace Main
         private void btnok_Click(object sender, EventArgs e)
         {
             SqlCommand sqlCommand = new SqlCommand("Select count(*) from POS_EMP_MST where USERID=@uid and PWD=@pwd and Status='A'", globalclass.conn);
-            sqlCommand.Parameters.AddWithValue("@uid", new objmain().GetUID());
+            sqlCommand.Parameters.AddWithValue("@uid", new ErpDll().GetUID());
             sqlCommand.Parameters.AddWithValue("@pwd", txtPassword.Text);
             if (Convert.ToInt32(sqlCommand.ExecuteScalar()) > 0)
             {

@@ -1,8 +1,8 @@
-global using objmain = NetErpDll.ErpDll;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using NetErpDll;
 
 namespace Main
 {
@@ -16,8 +16,8 @@ namespace Main
 
         /// <summary>Set by frminput when the password of the user who logged in is entered.</summary>
         public static bool IsPasswordok;
-        public static Color formbackcolor1 = new objmain().Get_FormBackColor1();
-        public static Color formbackcolor2 = new objmain().Get_FormBackColor2();
+        public static Color formbackcolor1 = new ErpDll().Get_FormBackColor1();
+        public static Color formbackcolor2 = new ErpDll().Get_FormBackColor2();
 
         /// <summary>An open connection to the configured database.</summary>
         public static SqlConnection conn
