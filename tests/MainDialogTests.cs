@@ -42,7 +42,7 @@ public class MainDialogTests
         Db.Exec("insert into POS_EMP_MST(PROPERTY_ID,USERID,PWD,Name,Status) values(1,'boss','secret','Boss','A')");
         new ErpDll().SetUID("boss");
         using var f = new frmOtpAuthentication();
-        var shown = Ui.Modal(() => Ui.Call(f, "button1_Click"), d =>
+        var shown = Ui.Modal(() => Ui.Call(f, "btnunlock_Click"), d =>
         {
             Ui.Get<TextBox>(d, "txtPassword").Text = "wrong";
             Assert.Contains("Wrong Password", string.Join("", Ui.Modal(() => Ui.Call(d, "btnok_Click"))));
@@ -51,7 +51,7 @@ public class MainDialogTests
         Assert.False(globalclass.IsPasswordok);
         Assert.False(Ui.Get<CheckBox>(f, "chkbillmodify").Enabled);
 
-        Ui.Modal(() => Ui.Call(f, "button1_Click"), d =>
+        Ui.Modal(() => Ui.Call(f, "btnunlock_Click"), d =>
         {
             Ui.Get<TextBox>(d, "txtPassword").Text = "secret";
             Ui.Call(d, "btnok_Click");

@@ -35,7 +35,7 @@ namespace Main
             this.label1 = new System.Windows.Forms.Label();
             this.btnok = new System.Windows.Forms.Button();
             this.btnclose = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnunlock = new System.Windows.Forms.Button();
             this.chkftpbackup = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -260,16 +260,16 @@ namespace Main
             this.btnclose.UseVisualStyleBackColor = true;
             this.btnclose.Click += new System.EventHandler(this.btnclose_Click);
             // 
-            // button1
+            // btnunlock
             // 
-            this.button1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(57, 435);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 32);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "Unlock";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnunlock.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnunlock.Location = new System.Drawing.Point(57, 435);
+            this.btnunlock.Name = "btnunlock";
+            this.btnunlock.Size = new System.Drawing.Size(75, 32);
+            this.btnunlock.TabIndex = 5;
+            this.btnunlock.Text = "Unlock";
+            this.btnunlock.UseVisualStyleBackColor = true;
+            this.btnunlock.Click += new System.EventHandler(this.btnunlock_Click);
             // 
             // chkftpbackup
             // 
@@ -290,7 +290,7 @@ namespace Main
             this.ClientSize = new System.Drawing.Size(444, 479);
             this.Controls.Add(this.chkftpbackup);
             this.Controls.Add(this.btnclose);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnunlock);
             this.Controls.Add(this.btnok);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.chkActivate);
@@ -315,7 +315,7 @@ namespace Main
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnok;
         private System.Windows.Forms.Button btnclose;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnunlock;
         private System.Windows.Forms.CheckBox chkundosett;
         private System.Windows.Forms.CheckBox chkbillreprint;
         private System.Windows.Forms.TextBox txtBranch;

@@ -114,7 +114,7 @@ namespace Main
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnunlock_Click(object sender, EventArgs e)
         {
             // The flag is reset first so an earlier success cannot enable the boxes without a new
             // entry.
