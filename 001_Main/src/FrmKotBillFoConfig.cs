@@ -111,74 +111,74 @@ namespace Main
 			{
 				cboKitchen.Items.Add(i.ToString());
 			}
-			for (int j = 1; j <= 29; j++)
+			for (int i = 1; i <= 29; i++)
 			{
-				cboBill.Items.Add(j.ToString());
+				cboBill.Items.Add(i.ToString());
 			}
-			foreach (string s in PrinterSettings.InstalledPrinters)
+			foreach (string printer in PrinterSettings.InstalledPrinters)
 			{
-				cboKitchenPrinter1.Items.Add(s);
-				cboKitchenPrinter2.Items.Add(s);
+				cboKitchenPrinter1.Items.Add(printer);
+				cboKitchenPrinter2.Items.Add(printer);
 			}
-			foreach (string s2 in PrinterSettings.InstalledPrinters)
+			foreach (string printer in PrinterSettings.InstalledPrinters)
 			{
-				cboBillPrinter1.Items.Add(s2);
-				cboBillPrinter2.Items.Add(s2);
+				cboBillPrinter1.Items.Add(printer);
+				cboBillPrinter2.Items.Add(printer);
 			}
-			DataSet dataset = globalclass.GetDataset("Select Merchant_Name,UPI_ID from POS_Config", "tbl");
-			foreach (DataRow dataRow in dataset.Tables[0].Rows)
+			DataSet posConfig = globalclass.GetDataset("Select Merchant_Name,UPI_ID from POS_Config", "tbl");
+			foreach (DataRow posRow in posConfig.Tables[0].Rows)
 			{
-				txtMerchantName.Text = dataRow["Merchant_Name"].ToString();
-				txtupiid.Text = dataRow["UPI_ID"].ToString();
+				txtMerchantName.Text = posRow["Merchant_Name"].ToString();
+				txtupiid.Text = posRow["UPI_ID"].ToString();
 			}
-			DataSet dataset2 = GetPrinterDataset("B");
-			foreach (DataRow dataRow2 in dataset2.Tables[0].Rows)
+			DataSet billPrinters = GetPrinterDataset("B");
+			foreach (DataRow billPrinter in billPrinters.Tables[0].Rows)
 			{
 				// Only sn "1" and "2" map to a combo, and other rows are ignored. If there are no
 				// rows, the combo stays blank.
-				if (dataRow2["sn"].ToString() == "1")
+				if (billPrinter["sn"].ToString() == "1")
 				{
-					cboBillPrinter1.Text = dataRow2["Printer"].ToString();
+					cboBillPrinter1.Text = billPrinter["Printer"].ToString();
 				}
-				if (dataRow2["sn"].ToString() == "2")
+				if (billPrinter["sn"].ToString() == "2")
 				{
-					cboBillPrinter2.Text = dataRow2["Printer"].ToString();
+					cboBillPrinter2.Text = billPrinter["Printer"].ToString();
 				}
 			}
-			DataSet dataset3 = GetPrinterDataset("K");
-			foreach (DataRow dataRow3 in dataset3.Tables[0].Rows)
+			DataSet kitchenPrinters = GetPrinterDataset("K");
+			foreach (DataRow kitchenPrinter in kitchenPrinters.Tables[0].Rows)
 			{
-				if (dataRow3["sn"].ToString() == "1")
+				if (kitchenPrinter["sn"].ToString() == "1")
 				{
-					cboKitchenPrinter1.Text = dataRow3["Printer"].ToString();
+					cboKitchenPrinter1.Text = kitchenPrinter["Printer"].ToString();
 				}
-				if (dataRow3["sn"].ToString() == "2")
+				if (kitchenPrinter["sn"].ToString() == "2")
 				{
-					cboKitchenPrinter2.Text = dataRow3["Printer"].ToString();
+					cboKitchenPrinter2.Text = kitchenPrinter["Printer"].ToString();
 				}
 			}
-			DataSet dataset4 = globalclass.GetDataset("Select * from FO_Config", "tbl");
-			foreach (DataRow dataRow4 in dataset4.Tables[0].Rows)
+			DataSet foConfig = globalclass.GetDataset("Select * from FO_Config", "tbl");
+			foreach (DataRow foRow in foConfig.Tables[0].Rows)
 			{
 				// An empty stored format leaves the combo blank, which OK then turns into the
 				// default.
-				if (dataRow4["FKit_Format"].ToString() != "")
+				if (foRow["FKit_Format"].ToString() != "")
 				{
-					cboKitchen.Text = dataRow4["FKit_Format"].ToString();
+					cboKitchen.Text = foRow["FKit_Format"].ToString();
 				}
-				if (dataRow4["FBill_Format"].ToString() != "")
+				if (foRow["FBill_Format"].ToString() != "")
 				{
-					cboBill.Text = dataRow4["FBill_Format"].ToString();
+					cboBill.Text = foRow["FBill_Format"].ToString();
 				}
-				billtop.Text = dataRow4["Header"].ToString();
-				billbottom.Text = dataRow4["Footer"].ToString();
-				txtkitlf.Text = dataRow4["FKit_LF"].ToString();
-				txtbillLf.Text = dataRow4["FBill_Lf"].ToString();
-				txtKOTNo.Text = dataRow4["KOT_No"].ToString();
-				txtFoodBill.Text = dataRow4["FBill_No"].ToString();
+				billtop.Text = foRow["Header"].ToString();
+				billbottom.Text = foRow["Footer"].ToString();
+				txtkitlf.Text = foRow["FKit_LF"].ToString();
+				txtbillLf.Text = foRow["FBill_Lf"].ToString();
+				txtKOTNo.Text = foRow["KOT_No"].ToString();
+				txtFoodBill.Text = foRow["FBill_No"].ToString();
 				// Any value other than "C", including an empty one, selects head-wise. Saving
 				// writes only "C" or "H".
-				if (dataRow4["Food_Posting"].ToString() == "C")
+				if (foRow["Food_Posting"].ToString() == "C")
 				{
 					optConsolidated.Checked = true;
 				}
@@ -244,15 +244,7 @@ namespace Main
 				sqlCommand.Connection = globalclass.conn;
 				sqlCommand.ExecuteNonQuery();
 			}
-			string text = "C";
-			if (optConsolidated.Checked)
-			{
-				text = "C";
-			}
-			else
-			{
-				text = "H";
-			}
+			string foodPosting = optConsolidated.Checked ? "C" : "H";
 			// The command object is reused, so the update's parameters start from an empty
 			// collection.
 			sqlCommand.Parameters.Clear();
@@ -261,7 +253,7 @@ namespace Main
 			sqlCommand.CommandText = "update FO_Config set  header=@Header,Footer=@Footer,Food_Posting=@FoodPosting,FBill_No=@FBillNo,KOT_NO=@KotNo, FKit_LF=@FKitLf,FBill_LF=@FBillLf,FKit_Format=@FKitFormat,FBill_Format=@FBillFormat,FKit_Printer=@FKitPrinter,FBill_Printer=@FBillPrinter";
 			sqlCommand.Parameters.AddWithValue("@Header", billtop.Text);
 			sqlCommand.Parameters.AddWithValue("@Footer", billbottom.Text);
-			sqlCommand.Parameters.AddWithValue("@FoodPosting", text);
+			sqlCommand.Parameters.AddWithValue("@FoodPosting", foodPosting);
 			sqlCommand.Parameters.AddWithValue("@FBillNo", txtFoodBill.Text);
 			sqlCommand.Parameters.AddWithValue("@KotNo", txtKOTNo.Text);
 			sqlCommand.Parameters.AddWithValue("@FKitLf", txtkitlf.Text);

@@ -79,7 +79,7 @@ namespace Main
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Error");
+                MessageBox.Show(ex.Message, "Error");
             }
 
         }
