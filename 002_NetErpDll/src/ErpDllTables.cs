@@ -117,7 +117,7 @@ namespace NetErpDll
 
         /// <summary>
         /// Creates a stored procedure from its text. With BackEnd "MYSQL" the bodies are left
-        /// empty (ErpDll.6.cs), so nothing is created.
+        /// empty (ErpDllFrontOfficeProcedures.cs), so nothing is created.
         /// </summary>
         void CreateProcedure(string name, string sql)
         {
