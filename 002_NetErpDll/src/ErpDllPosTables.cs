@@ -59,18 +59,17 @@ namespace NetErpDll
                 // count minus one, so adding a column means growing the arrays and raising Fields
                 // by one together.
                 Fields = 4;
-                string[] indexName = new string[1];
+                string[] indexKeys = new string[1];
                 bool[] indexPrimary = new bool[1];
                 bool[] indexUnique = new bool[1];
-                string[] indexKeys = new string[1];
+                string[] indexName = new string[1];
                 // NOI says how many entries of the four index arrays are in use, here one. The
                 // arrays are sized to match.
                 NOI = 1;
-                // In every block of this method, indexKeys holds the index's own name and
-                // indexName holds the comma-separated column list, despite what the names suggest.
-                // Keep that pairing when adding or changing an index.
-                indexKeys[0] = "POS_Item_Del_INDX";
-                indexName[0] = "DT,ItemID";
+                // In every block of this method, indexName holds the index's own name and
+                // indexKeys holds its comma-separated column list.
+                indexName[0] = "POS_Item_Del_INDX";
+                indexKeys[0] = "DT,ItemID";
                 // This index is declared neither primary nor unique, so rows that repeat the same
                 // DT and ItemID are not refused by it.
                 indexPrimary[0] = false;
@@ -79,7 +78,7 @@ namespace NetErpDll
                 // names only the table being passed.
                 data_table = "POS_Item_Del";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Guest_Order---------*/
@@ -125,20 +124,20 @@ namespace NetErpDll
                 fieldFormat[9] = "TextData";
                 fieldSize[9] = 20;
                 Fields = 9;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Guest_Order_INDX";
+                indexName[0] = "POS_Guest_Order_INDX";
                 // The index is unique on Order_ID alone. An Order_ID cannot repeat under it on
                 // another date or POS, even though DT and POSID are flagged too.
-                indexName[0] = "Order_ID";
+                indexKeys[0] = "Order_ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_Guest_Order";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Guest_Order_Item---------*/
                 fieldName = new string[4];
@@ -162,20 +161,20 @@ namespace NetErpDll
                 fieldFormat[3] = "TextData";
                 fieldSize[3] = 50;
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Guest_Order_Item_INDX";
+                indexName[0] = "POS_Guest_Order_Item_INDX";
                 // One row per item per guest order. Under this unique index the same ITEMID cannot
                 // get a second row within one Order_ID.
-                indexName[0] = "Order_ID,ITEMID";
+                indexKeys[0] = "Order_ID,ITEMID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_Guest_Order_Item";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
 
@@ -278,20 +277,20 @@ namespace NetErpDll
 
 
                 Fields = 22;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Agg_Order_INDX";
+                indexName[0] = "POS_Agg_Order_INDX";
                 // The index is unique on Order_No together with Flag, so one Order_No can appear
                 // once for each Flag value. DT is not part of this index.
-                indexName[0] = "Order_No,Flag";
+                indexKeys[0] = "Order_No,Flag";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_Agg_Order";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Agg_ITEM---------*/
@@ -336,8 +335,8 @@ namespace NetErpDll
                 fieldSize[9] = 100;
 
                 Fields = 9;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 // No index entry is in use here, so nothing in this declaration stops one Order_No
@@ -346,7 +345,7 @@ namespace NetErpDll
                 NOI = 0;
                 data_table = "POS_Agg_ITEM";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Agg_Variant---------*/
@@ -377,8 +376,8 @@ namespace NetErpDll
                 fieldFormat[6] = "DoubleData";
                 fieldSize[6] = 8;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 // This table has no flagged columns and no index entry. Its rows are told apart
@@ -386,7 +385,7 @@ namespace NetErpDll
                 NOI = 0;
                 data_table = "POS_Agg_Variant";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_ITEM_LINK---------*/
@@ -407,19 +406,19 @@ namespace NetErpDll
                 fieldFormat[2] = "TextData";
                 fieldSize[2] = 20;
                 Fields = 2;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_LINK_INDX";
+                indexName[0] = "POS_ITEM_LINK_INDX";
                 // One row per ITEM_CODE, unique, holding that item's two external IDs.
-                indexName[0] = "ITEM_code";
+                indexKeys[0] = "ITEM_code";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_LINK";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_GROUP_MST---------*/
                 fieldName = new string[8];
@@ -459,23 +458,23 @@ namespace NetErpDll
                 fieldFormat[7] = "LongData";
                 fieldSize[7] = 8;
                 Fields = 7;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_GROUP_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_GROUP_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_GROUP_MST_UNQ_INDX";
+                indexName[1] = "POS_GROUP_MST_UNQ_INDX";
                 // Unique on Grp_Desc, so two groups cannot share a description under this index
                 // even with different IDs.
-                indexName[1] = "Grp_Desc";
+                indexKeys[1] = "Grp_Desc";
                 indexUnique[1] = true;
                 data_table = "POS_GROUP_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_CAT_MST---------*/
@@ -516,23 +515,23 @@ namespace NetErpDll
                 fieldFormat[8] = "LongData";
                 fieldSize[8] = 8;
                 Fields = 8;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_CAT_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_CAT_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_CAT_MST_UNQ_INDX";
+                indexName[1] = "POS_CAT_MST_UNQ_INDX";
                 // Unique on CAT_Desc, so two categories cannot share a description even if they
                 // belong to different groups.
-                indexName[1] = "CAT_Desc";
+                indexKeys[1] = "CAT_Desc";
                 indexUnique[1] = true;
                 data_table = "POS_CAT_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_POS_MST---------*/
                 fieldName = new string[19];
@@ -605,21 +604,21 @@ namespace NetErpDll
                 fieldFormat[18] = "IntegerData";
                 fieldSize[18] = 8;
                 Fields = 18;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_POS_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_POS_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_POS_MST_UNQ_INDX";
-                indexName[1] = "Property_ID,POS_DESC";
+                indexName[1] = "POS_POS_MST_UNQ_INDX";
+                indexKeys[1] = "Property_ID,POS_DESC";
                 indexUnique[1] = true;
                 data_table = "POS_POS_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_KIT_MST---------*/
                 fieldName = new string[5];
@@ -647,22 +646,22 @@ namespace NetErpDll
                 fieldFormat[4] = "DateData";
                 fieldSize[4] = 8;
                 Fields = 4;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_KIT_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_KIT_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_KIT_MST_UNQ_INDX";
+                indexName[1] = "POS_KIT_MST_UNQ_INDX";
                 // Unique on KIT_Desc, so each kitchen description can be used by only one ID.
-                indexName[1] = "KIT_Desc";
+                indexKeys[1] = "KIT_Desc";
                 indexUnique[1] = true;
                 data_table = "POS_KIT_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_DISC_MST---------*/
                 fieldName = new string[5];
@@ -689,22 +688,22 @@ namespace NetErpDll
                 fieldFormat[4] = "TextData";
                 fieldSize[4] = 1;
                 Fields = 4;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_ITEM_DISC_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_ITEM_DISC_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_ITEM_DISC_MST_UNQ_INDX";
+                indexName[1] = "POS_ITEM_DISC_MST_UNQ_INDX";
                 // Unique on D_Name, so each item discount name can be used by only one ID.
-                indexName[1] = "D_Name";
+                indexKeys[1] = "D_Name";
                 indexUnique[1] = true;
                 data_table = "POS_ITEM_DISC_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_ITEM_MST---------*/
@@ -800,23 +799,23 @@ namespace NetErpDll
                 fieldFormat[25] = "DoubleData";
                 fieldSize[25] = 8;
                 Fields = 25;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_ITEM_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_ITEM_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_ITEM_MST_DESC_INDX";
+                indexName[1] = "POS_ITEM_MST_DESC_INDX";
                 // ITEM_DESC is unique across the whole item master, so two items cannot share a
                 // description even in different categories.
-                indexName[1] = "ITEM_DESC";
+                indexKeys[1] = "ITEM_DESC";
                 indexUnique[1] = true;
                 data_table = "POS_ITEM_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_RATE---------*/
                 fieldName = new string[7];
@@ -850,21 +849,21 @@ namespace NetErpDll
                 fieldFormat[6] = "IntegerData";
                 fieldSize[6] = 8;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_RATE_INDX";
+                indexName[0] = "POS_ITEM_RATE_INDX";
                 // The key is property, POS and item. FROM_DATE sits outside it, so only one rate
                 // row per item per POS fits under this unique index, whatever its date. For
                 // example, item 12 at POS 3 of property 1 can have exactly one row.
-                indexName[0] = "PROPERTY_ID,POSID,ID";
+                indexKeys[0] = "PROPERTY_ID,POSID,ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_RATE";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_RealTime_ITEM_RATE---------*/
@@ -911,20 +910,20 @@ namespace NetErpDll
                 fieldFormat[10] = "DoubleData";
                 fieldSize[10] = 1;
                 Fields = 10;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_RealTime_ITEM_RATE_INDX";
+                indexName[0] = "POS_RealTime_ITEM_RATE_INDX";
                 // Same three-column key as POS_ITEM_RATE, so one real-time rate row per item per
                 // property and POS.
-                indexName[0] = "PROPERTY_ID,POSID,ID";
+                indexKeys[0] = "PROPERTY_ID,POSID,ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_RealTime_ITEM_RATE";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Table_MST---------*/
@@ -983,22 +982,22 @@ namespace NetErpDll
 
 
                 Fields = 11;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_TABLE_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_TABLE_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_TABLE_MST_UnQ_INDX";
-                indexName[1] = "POSID,Table_No";
+                indexName[1] = "POS_TABLE_MST_UnQ_INDX";
+                indexKeys[1] = "POSID,Table_No";
                 indexUnique[1] = true;
 
                 data_table = "POS_Table_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Device_Setup---------*/
                 fieldName = new string[2];
@@ -1016,15 +1015,15 @@ namespace NetErpDll
                 // Neither column is flagged and no index is in use, so this declaration allows one
                 // DeviceID to be listed against several POSID values.
                 Fields = 1;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Device_Setup";
 
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Floor_MST---------*/
@@ -1057,23 +1056,23 @@ namespace NetErpDll
                 fieldFormat[5] = "IntegerData";
                 fieldSize[5] = 8;
                 Fields = 5;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_FLOOR_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_FLOOR_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_FLOOR_MST_UNQ_INDX";
-                indexName[1] = "POSID,FLOOR_DESC";
+                indexName[1] = "POS_FLOOR_MST_UNQ_INDX";
+                indexKeys[1] = "POSID,FLOOR_DESC";
                 indexPrimary[1] = true;
                 indexUnique[1] = true;
 
                 data_table = "POS_Floor_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_TRN---------*/
                 fieldName = new string[25];
@@ -1167,21 +1166,21 @@ namespace NetErpDll
                 fieldFormat[24] = "TextData";
                 fieldSize[24] = 50;
                 Fields = 24;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_TRN_INDX";
+                indexName[0] = "POS_ITEM_TRN_INDX";
                 // This key uses the same six columns flagged above, giving one row per order line.
                 // Two lines for item 40 in order 15 on one date differ only in S_NO, say 1 and 2.
                 // The same order number on another DT counts as a separate key.
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_DEVIATION---------*/
                 fieldName = new string[7];
@@ -1219,18 +1218,18 @@ namespace NetErpDll
                 fieldFormat[6] = "TextData";
                 fieldSize[6] = 50;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_DEVIATION_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
+                indexName[0] = "POS_ITEM_DEVIATION_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_DEVIATION";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_TRN_HIS---------*/
                 fieldName = new string[25];
@@ -1322,18 +1321,18 @@ namespace NetErpDll
                 fieldFormat[24] = "TextData";
                 fieldSize[24] = 50;
                 Fields = 24;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_TRN_HIS_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
+                indexName[0] = "POS_ITEM_TRN_HIS_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ORDER_TRN---------*/
                 fieldName = new string[20];
@@ -1411,20 +1410,20 @@ namespace NetErpDll
                 fieldSize[19] = 8;
                
                 Fields = 19;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ORDER_TRN_INDX_ORDER";
+                indexName[0] = "POS_ORDER_TRN_INDX_ORDER";
                 // One header row per property, POS, date and order number. POS_ITEM_TRN uses these
                 // same four columns as the start of its six-column key.
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ORDER_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ORDER_TRN_HIS---------*/
                 fieldName = new string[20];
@@ -1500,18 +1499,18 @@ namespace NetErpDll
                 fieldFormat[19] = "DateData";
                 fieldSize[19] = 8;
                 Fields = 19;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ORDER_TRN_HIS_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
+                indexName[0] = "POS_ORDER_TRN_HIS_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ORDER_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_BILL_TRN---------*/
                 fieldName = new string[33];
@@ -1629,21 +1628,21 @@ namespace NetErpDll
 
                 // 33 columns at positions 0 to 32 give 32.
                 Fields = 32;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_BILL_TRN_INDX";
+                indexName[0] = "POS_BILL_TRN_INDX";
                 // One row per bill per property, POS and date. POS_BILL_AGENT_CUST and
                 // POS_BILL_Extra declare this same four-column key, so each holds at most one row
                 // per bill.
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_BILL_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_BILL_TRN_HIS---------*/
                 fieldName = new string[33];
@@ -1758,18 +1757,18 @@ namespace NetErpDll
                 fieldFormat[32] = "CurrencyData";
                 fieldSize[32] = 8;
                 Fields = 32;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_BILL_TRN_HIS_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
+                indexName[0] = "POS_BILL_TRN_HIS_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_BILL_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_BILL_AGENT_CUST---------*/
                 fieldName = new string[6];
@@ -1800,20 +1799,20 @@ namespace NetErpDll
                 fieldFormat[5] = "CurrencyData";
                 fieldSize[5] = 8;
                 Fields = 5;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_BILL_AGENT_CUST_INDX";
+                indexName[0] = "POS_BILL_AGENT_CUST_INDX";
                 // Same key as POS_BILL_TRN, so each bill has at most one pair of agent and
                 // customer discount values.
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_BILL_AGENT_CUST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_BILL_Extra---------*/
                 fieldName = new string[9];
@@ -1854,20 +1853,20 @@ namespace NetErpDll
                 fieldSize[8] = 50;
 
                 Fields = 8;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_BILL_Extra_INDX";
+                indexName[0] = "POS_BILL_Extra_INDX";
                 // Same key as POS_BILL_TRN, so each bill has at most one row of the five Extra
                 // text columns.
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_BILL_Extra";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_REC_TRN---------*/
                 fieldName = new string[16];
@@ -1934,14 +1933,14 @@ namespace NetErpDll
                 fieldFormat[15] = "TextData";
                 fieldSize[15] = 20;
                 Fields = 15;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_REC_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_REC_TRN_HIS---------*/
                 fieldName = new string[16];
@@ -2007,14 +2006,14 @@ namespace NetErpDll
                 fieldFormat[15] = "TextData";
                 fieldSize[15] = 20;
                 Fields = 15;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_REC_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_REC_TRN_Dump---------*/
@@ -2084,14 +2083,14 @@ namespace NetErpDll
                 fieldFormat[16] = "IntegerData";
                 fieldSize[16] = 8;
                 Fields = 16;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_REC_TRN_Dump";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_TAX_TRN---------*/
                 fieldName = new string[7];
@@ -2128,20 +2127,20 @@ namespace NetErpDll
                 fieldSize[6] = 8;
                 fieldPrimary[4] = true;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_TAX_TRN_INDX";
+                indexName[0] = "POS_TAX_TRN_INDX";
                 // One row per tax per bill. A bill carrying two taxes gives two rows that differ
                 // only in TAXID, for example TAXID 1 and TAXID 2.
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO,TAXID";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO,TAXID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_TAX_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_TAX_TRN_HIS---------*/
@@ -2179,19 +2178,19 @@ namespace NetErpDll
                 fieldSize[6] = 8;
                 fieldPrimary[4] = true;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_TAX_TRN_HIS_INDX";
+                indexName[0] = "POS_TAX_TRN_HIS_INDX";
                 // Same five-column key as POS_TAX_TRN, so one row per tax per bill.
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO,TAXID";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO,TAXID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_TAX_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ORDERBILL---------*/
                 fieldName = new string[10];
@@ -2233,14 +2232,14 @@ namespace NetErpDll
                 fieldFormat[9] = "MemoData";
                 fieldSize[9] = 0;
                 Fields = 9;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_ORDERBILL";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_DISC_MST---------*/
                 fieldName = new string[19];
@@ -2317,23 +2316,23 @@ namespace NetErpDll
                 fieldFormat[18] = "BooleanData";
                 fieldSize[18] = 1;
                 Fields = 18;
-                indexKeys = new string[2];
                 indexName = new string[2];
+                indexKeys = new string[2];
                 indexPrimary = new bool[2];
                 indexUnique = new bool[2];
                 NOI = 2;
-                indexKeys[0] = "POS_DISC_MST_INDX";
-                indexName[0] = "ID";
+                indexName[0] = "POS_DISC_MST_INDX";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
-                indexKeys[1] = "POS_DISC_MST_UNQ_INDX";
+                indexName[1] = "POS_DISC_MST_UNQ_INDX";
                 // Unique on DISC_DESC, so a discount name cannot be reused for a second date or
                 // time range under a new ID.
-                indexName[1] = "DISC_DESC";
+                indexKeys[1] = "DISC_DESC";
                 indexUnique[1] = true;
                 data_table = "POS_DISC_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_DISC_POS---------*/
                 fieldName = new string[4];
@@ -2357,20 +2356,20 @@ namespace NetErpDll
                 fieldFormat[3] = "IntegerData";
                 fieldSize[3] = 20;
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_DISC_POS_INDX";
+                indexName[0] = "POS_DISC_POS_INDX";
                 // Declared neither primary nor unique, so the same DISC_FLAG and ID pair may be
                 // listed more than once, for example once for each Disc_ACT value.
-                indexName[0] = "DISC_FLAG,ID";
+                indexKeys[0] = "DISC_FLAG,ID";
                 indexPrimary[0] = false;
                 indexUnique[0] = false;
                 data_table = "POS_DISC_POS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_DISC_ITEM---------*/
                 fieldName = new string[7];
@@ -2402,20 +2401,20 @@ namespace NetErpDll
                 fieldFormat[6] = "CurrencyData";
                 fieldSize[6] = 8;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_DISC_ITEM_INDX";
+                indexName[0] = "POS_DISC_ITEM_INDX";
                 // One row per discount per item. The same ITMID cannot appear twice under one
                 // discount ID.
-                indexName[0] = "ID,ITMID";
+                indexKeys[0] = "ID,ITMID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_DISC_ITEM";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Keyboard_Help---------*/
@@ -2434,18 +2433,18 @@ namespace NetErpDll
                 fieldSize[1] = 50;
                 fieldPrimary[1] = true;
                 Fields = 1;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Keyboard_Help_INDX";
-                indexName[0] = "Type,Mod_desc";
+                indexName[0] = "POS_Keyboard_Help_INDX";
+                indexKeys[0] = "Type,Mod_desc";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_Keyboard_Help";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_TRN_MOD---------*/
                 fieldName = new string[27];
@@ -2544,14 +2543,14 @@ namespace NetErpDll
                 fieldFormat[26] = "TextData";
                 fieldSize[26] = 20;
                 Fields = 26;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_ITEM_TRN_MOD";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ORDER_TRN_MOD---------*/
                 fieldName = new string[21];
@@ -2631,20 +2630,20 @@ namespace NetErpDll
                 fieldFormat[20] = "DateData";
                 fieldSize[20] = 8;
                 Fields = 20;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ORDER_TRN_MOD_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,SNO";
+                indexName[0] = "POS_ORDER_TRN_MOD_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,SNO";
                 // Declared neither primary nor unique, so rows repeating these columns are not
                 // refused by this index.
                 indexPrimary[0] = false;
                 indexUnique[0] = false;
                 data_table = "POS_ORDER_TRN_MOD";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_BILL_TRN_MOD---------*/
                 fieldName = new string[34];
@@ -2764,20 +2763,20 @@ namespace NetErpDll
                 fieldSize[33] = 8;
                 fieldPrimary[33] = true;
                 Fields = 33;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_BILL_TRN_MOD_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,BILL_NO,SNO";
+                indexName[0] = "POS_BILL_TRN_MOD_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,BILL_NO,SNO";
                 // Declared neither primary nor unique, so several rows may share the same
                 // property, POS, date, bill and SNO.
                 indexPrimary[0] = false;
                 indexUnique[0] = false;
                 data_table = "POS_BILL_TRN_MOD";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_SHIFT_OP---------*/
                 fieldName = new string[7];
@@ -2810,20 +2809,20 @@ namespace NetErpDll
                 fieldFormat[6] = "DateData";
                 fieldSize[6] = 8;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_SHIFT_OP_INDX";
+                indexName[0] = "POS_SHIFT_OP_INDX";
                 // One row per date, shift name and Flag. The same shift on the same day can have
                 // one row for each Flag value.
-                indexName[0] = "DT,S_NAME,Flag";
+                indexKeys[0] = "DT,S_NAME,Flag";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_SHIFT_OP";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Printer---------*/
                 fieldName = new string[7];
@@ -2857,15 +2856,15 @@ namespace NetErpDll
                 fieldFormat[6] = "TextData";
                 fieldSize[6] = 10;
                 Fields = 6;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
-                indexKeys[0] = "POS_PRINTER_INDX";
+                indexName[0] = "POS_PRINTER_INDX";
                 data_table = "POS_Printer";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_DISC_Free_Item---------*/
 
@@ -2892,20 +2891,20 @@ namespace NetErpDll
                 fieldSize[3] = 8;
                 fieldPrimary[3] = true;
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_DISC_Free_Item_INDX";
+                indexName[0] = "POS_DISC_Free_Item_INDX";
                 // Unique on discount, item and free item. One discount can give several different
                 // free items for the same ITMID, each once, with its own Free_Qty.
-                indexName[0] = "ID,ITMID,Free_Code";
+                indexKeys[0] = "ID,ITMID,Free_Code";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_DISC_Free_Item";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Loyalty_Trn---------*/
                 fieldName = new string[6];
@@ -2935,14 +2934,14 @@ namespace NetErpDll
                 fieldFormat[5] = "DoubleData";
                 fieldSize[5] = 8;
                 Fields = 5;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Loyalty_Trn";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Group_Discount---------*/
@@ -2968,14 +2967,14 @@ namespace NetErpDll
                 fieldFormat[4] = "DateData";
                 fieldSize[4] = 8;
                 Fields = 4;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Group_Discount";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_TBL_Transfer---------*/
                 fieldName = new string[10];
@@ -3017,14 +3016,14 @@ namespace NetErpDll
                 fieldFormat[9] = "TextData";
                 fieldSize[9] = 50;
                 Fields = 9;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_TBL_Transfer";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ORDER_TRN_BOOK---------*/
                 fieldName = new string[21];
@@ -3103,17 +3102,17 @@ namespace NetErpDll
                 fieldFormat[20] = "DateData";
                 fieldSize[20] = 8;
                 Fields = 20;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ORDER_TRN_BOOK_INDX";
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
+                indexName[0] = "POS_ORDER_TRN_BOOK_INDX";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO";
                 indexPrimary[0] = true;
                 data_table = "POS_ORDER_TRN_BOOK";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_ITEM_TRN_BOOK---------*/
                 fieldName = new string[19];
@@ -3185,19 +3184,19 @@ namespace NetErpDll
                 fieldFormat[18] = "TextData";
                 fieldSize[18] = 1;
                 Fields = 18;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_TRN_BOOK_INDX";
+                indexName[0] = "POS_ITEM_TRN_BOOK_INDX";
                 // Same six-column key as POS_ITEM_TRN, so one booked line per property, POS, date,
                 // order, S_NO and item.
-                indexName[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
+                indexKeys[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,S_NO,ITEMID";
                 indexPrimary[0] = true;
                 data_table = "POS_ITEM_TRN_BOOK";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_POS_Config---------*/
                 fieldName = new string[3];
@@ -3217,14 +3216,14 @@ namespace NetErpDll
                 fieldFormat[2] = "BooleanData";
                 fieldSize[2] = 1;
                 Fields = 2;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_POS_Config";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Rate_List---------*/
                 fieldName = new string[5];
@@ -3252,14 +3251,14 @@ namespace NetErpDll
                 fieldSize[4] = 1;
 
                 Fields = 4;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Rate_List";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_COMBO_ITEM_MST---------*/
                 fieldName = new string[13];
@@ -3310,15 +3309,15 @@ namespace NetErpDll
                 fieldFormat[12] = "IntegerData";
                 fieldSize[12] = 8;
                 Fields = 12;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_COMBO_ITEM_MST";
 
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_COMBO_DETAIL---------*/
@@ -3361,15 +3360,15 @@ namespace NetErpDll
                 fieldFormat[8] = "DoubleData";
                 fieldSize[8] = 8;
                 Fields = 8;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_COMBO_DETAIL";
 
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
 
@@ -3431,20 +3430,20 @@ namespace NetErpDll
                 fieldFormat[15] = "TextData";
                 fieldSize[15] = 10;
                 Fields = 15;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_CARD_TRN_INDX";
+                indexName[0] = "POS_CARD_TRN_INDX";
                 // One row per reference number per property and date. The same Ref_No on another
                 // DT is a separate key.
-                indexName[0] = "PropertyID,Ref_No,DT";
+                indexKeys[0] = "PropertyID,Ref_No,DT";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_CARD_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_TRN_HIS---------*/
                 fieldName = new string[16];
@@ -3505,18 +3504,18 @@ namespace NetErpDll
                 fieldFormat[15] = "TextData";
                 fieldSize[15] = 10;
                 Fields = 15;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_CARD_TRN_HIS_INDX";
-                indexName[0] = "PropertyID,Ref_No,DT";
+                indexName[0] = "POS_CARD_TRN_HIS_INDX";
+                indexKeys[0] = "PropertyID,Ref_No,DT";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_CARD_TRN_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_MASTER---------*/
                 fieldName = new string[11];
@@ -3562,20 +3561,20 @@ namespace NetErpDll
                 fieldFormat[10] = "DoubleData";
                 fieldSize[10] = 8;
                 Fields = 10;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_CARD_MASTER_INDX";
+                indexName[0] = "POS_CARD_MASTER_INDX";
                 // Session is part of the key, so one Card_No can appear again in a later session.
                 // Card 1001 in session 1 and card 1001 in session 2 are two separate rows.
-                indexName[0] = "PropertyID,Card_No,Session";
+                indexKeys[0] = "PropertyID,Card_No,Session";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_CARD_MASTER";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_MASTER_HIS---------*/
                 fieldName = new string[11];
@@ -3622,18 +3621,18 @@ namespace NetErpDll
                 fieldFormat[10] = "DoubleData";
                 fieldSize[10] = 8;
                 Fields = 10;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_CARD_MASTER_HIS_INDX";
-                indexName[0] = "PropertyID,Card_No,Session";
+                indexName[0] = "POS_CARD_MASTER_HIS_INDX";
+                indexKeys[0] = "PropertyID,Card_No,Session";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_CARD_MASTER_HIS";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_TYPE_MST---------*/
                 fieldName = new string[13];
@@ -3686,14 +3685,14 @@ namespace NetErpDll
                 fieldFormat[12] = "BooleanData";
                 fieldSize[12] = 8;
                 Fields = 12;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_CARD_TYPE_MST";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_SETT---------*/
                 fieldName = new string[4];
@@ -3714,14 +3713,14 @@ namespace NetErpDll
                 fieldFormat[3] = "TextData";
                 fieldSize[3] = 1;
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_CARD_SETT";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_CARD_Block---------*/
                 fieldName = new string[8];
@@ -3756,14 +3755,14 @@ namespace NetErpDll
                 fieldFormat[7] = "DateData";
                 fieldSize[7] = 8;
                 Fields = 7;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_CARD_Block";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Print_Que---------*/
@@ -3793,14 +3792,14 @@ namespace NetErpDll
                 fieldFormat[5] = "TextData";
                 fieldSize[5] = 100;
                 Fields = 5;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Print_Que";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_Variant_Group---------*/
                 fieldName = new string[5];
@@ -3829,14 +3828,14 @@ namespace NetErpDll
                 fieldFormat[4] = "IntegerData";
                 fieldSize[4] = 1;
                 Fields = 4;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Variant_Group";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
 
@@ -3871,14 +3870,14 @@ namespace NetErpDll
                 fieldFormat[5] = "BooleanData";
                 fieldSize[5] = 1;
                 Fields = 5;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Variant";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_VARIANT_RATE---------*/
@@ -3907,19 +3906,19 @@ namespace NetErpDll
                 fieldFormat[4] = "BooleanData";
                 fieldSize[4] = 1;
                 Fields = 4;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Variant_RATE_INDX";
+                indexName[0] = "POS_Variant_RATE_INDX";
                 // One rate row per variant per property and POS.
-                indexName[0] = "PROPERTY_ID,POSID,VARIANT_CODE";
+                indexKeys[0] = "PROPERTY_ID,POSID,VARIANT_CODE";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_VARIANT_RATE";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_Variant_TRN---------*/
@@ -3959,14 +3958,14 @@ namespace NetErpDll
                 fieldFormat[8] = "DoubleData";
                 fieldSize[8] = 8;
                 Fields = 8;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_Variant_TRN";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_INV_MRN_BILL---------*/
                 fieldName = new string[6];
@@ -3998,20 +3997,20 @@ namespace NetErpDll
                 fieldFormat[5] = "TextData";
                 fieldSize[5] = 50;
                 Fields = 5;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_INV_MRN_BILL_INDX";
+                indexName[0] = "POS_INV_MRN_BILL_INDX";
                 // One row per property, S_CODE, date, REF_NO and TRN_No. All five columns are
                 // flagged above.
-                indexName[0] = "PROPERTY_ID,S_CODE,DT,REF_NO,TRN_No";
+                indexKeys[0] = "PROPERTY_ID,S_CODE,DT,REF_NO,TRN_No";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_INV_MRN_BILL";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_PAX_CHARGE---------*/
                 fieldName = new string[8];
@@ -4047,18 +4046,18 @@ namespace NetErpDll
                 fieldFormat[7] = "DoubleData";
                 fieldSize[7] = 8;
                 Fields = 7;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_PAX_CHARGE_INDX";
-                indexName[0] = "CARD_TYP";
+                indexName[0] = "POS_PAX_CHARGE_INDX";
+                indexKeys[0] = "CARD_TYP";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_PAX_CHARGE";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_FO_LINK---------*/
 
@@ -4083,14 +4082,14 @@ namespace NetErpDll
                 fieldFormat[3] = "IntegerData";
                 fieldSize[3] = 8;
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_FO_LINK";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_KDS_Order---------*/
                 fieldName = new string[8];
@@ -4125,14 +4124,14 @@ namespace NetErpDll
                 fieldFormat[7] = "TextData";
                 fieldSize[7] = 1;
                 Fields = 7;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 0;
                 data_table = "POS_KDS_Order";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
                 /*---------Update table POS_KDS_Order_His---------*/
                 fieldName = new string[8];
@@ -4167,14 +4166,14 @@ namespace NetErpDll
                 Fields = 7;
                 // These index arrays have zero length, while the other tables with NOI 0 pass
                 // one-element arrays. In both forms NOI is 0.
-                indexKeys = new string[0];
                 indexName = new string[0];
+                indexKeys = new string[0];
                 indexPrimary = new bool[0];
                 indexUnique = new bool[0];
                 NOI = 0;
                 data_table = "POS_KDS_Order_His";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_STOCK_Operation---------*/
@@ -4219,20 +4218,20 @@ namespace NetErpDll
                 fieldFormat[9] = "IntegerData";
                 fieldSize[9] = 8;
                 Fields = 9;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_STOCK_Operation_INDX";
+                indexName[0] = "POS_STOCK_Operation_INDX";
                 // One row per item per reference, date and property. A Ref_No covering three items
                 // on one date gives three rows.
-                indexName[0] = "Ref_No,DT,Property_ID,ItemID";
+                indexKeys[0] = "Ref_No,DT,Property_ID,ItemID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_STOCK_Operation";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------POS Time Slot Operation---------*/
@@ -4260,19 +4259,19 @@ namespace NetErpDll
 
 
                 Fields = 3;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_Time_Slot_INDX";
+                indexName[0] = "POS_Time_Slot_INDX";
                 // Unique on ID only, so two time slots may share the same S_Name.
-                indexName[0] = "ID";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_Time_Slot";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
                 /*---------Update table POS_ITEM_TRN_LOG---------*/
@@ -4372,20 +4371,20 @@ namespace NetErpDll
                 fieldPrimary[25] = true;
                 fieldIndex[25] = true;
                 Fields = 25;
-                indexKeys = new string[1];
                 indexName = new string[1];
+                indexKeys = new string[1];
                 indexPrimary = new bool[1];
                 indexUnique = new bool[1];
                 NOI = 1;
-                indexKeys[0] = "POS_ITEM_TRN_LOG_INDX";
+                indexName[0] = "POS_ITEM_TRN_LOG_INDX";
                 // The index is on ID alone, unlike the six-column key of POS_ITEM_TRN. The same
                 // order line can therefore be logged many times, each time under its own ID.
-                indexName[0] = "ID";
+                indexKeys[0] = "ID";
                 indexPrimary[0] = true;
                 indexUnique[0] = true;
                 data_table = "POS_ITEM_TRN_LOG";
                 updateFile(data_table, Fields, fieldName, fieldFormat, fieldSize,
-                    fieldPrimary, fieldIndex, NOI, indexKeys, indexName,
+                    fieldPrimary, fieldIndex, NOI, indexName, indexKeys,
                     indexPrimary, indexUnique);
 
 
