@@ -172,7 +172,7 @@ namespace SpaProject
                     SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, connection);
                     DataTable dataTable = new DataTable();
                     sqlDataAdapter.Fill(dataTable);
-                    this.cboItem.DataSource = (object)dataTable;
+                    this.cboItem.DataSource = dataTable;
                     this.cboItem.DisplayMember = "Name";
                     this.cboItem.ValueMember = "ID";
                     this.cboItem.SelectedIndex = -1;
@@ -186,7 +186,7 @@ namespace SpaProject
                     SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, connection);
                     DataTable dataTable = new DataTable();
                     sqlDataAdapter.Fill(dataTable);
-                    this.cboItem.DataSource = (object)dataTable;
+                    this.cboItem.DataSource = dataTable;
                     this.cboItem.DisplayMember = "Name";
                     this.cboItem.ValueMember = "ID";
                     this.cboItem.SelectedIndex = -1;
@@ -202,7 +202,7 @@ namespace SpaProject
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, connection);
                 DataTable dataTable = new DataTable();
                 sqlDataAdapter.Fill(dataTable);
-                this.cboTech.DataSource = (object)dataTable;
+                this.cboTech.DataSource = dataTable;
                 this.cboTech.DisplayMember = "Name";
                 this.cboTech.ValueMember = "UserID";
                 this.cboTech.SelectedIndex = -1;
@@ -217,7 +217,7 @@ namespace SpaProject
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, connection);
                 DataTable dataTable = new DataTable();
                 sqlDataAdapter.Fill(dataTable);
-                this.cboServiceSlip.DataSource = (object)dataTable;
+                this.cboServiceSlip.DataSource = dataTable;
                 this.cboServiceSlip.DisplayMember = "Slip_No";
                 this.cboServiceSlip.ValueMember = "Slip_No";
                 this.cboServiceSlip.SelectedIndex = -1;
@@ -232,7 +232,7 @@ namespace SpaProject
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, connection);
                 DataTable dataTable = new DataTable();
                 sqlDataAdapter.Fill(dataTable);
-                this.cboPaymentMode.DataSource = (object)dataTable;
+                this.cboPaymentMode.DataSource = dataTable;
                 this.cboPaymentMode.DisplayMember = "SETT_DESC";
                 this.cboPaymentMode.ValueMember = "ID";
                 this.cboPaymentMode.SelectedIndex = -1;
@@ -247,28 +247,28 @@ namespace SpaProject
         private void ColorButton()
         {
             Bitmap bitmap = new Bitmap(this.btnSave.Width, this.btnSave.Height);
-            using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
             {
                 Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                using (Brush brush = (Brush)new System.Drawing.Drawing2D.LinearGradientBrush(rect, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
                     graphics.FillRectangle(brush, rect);
             }
-            foreach (object control in Enumerable.OfType<Button>((IEnumerable)this.Controls))
+            foreach (Button button in this.Controls.OfType<Button>())
             {
-                if ((control as Button).Name != "btnclose")
+                if (button.Name != "btnclose")
                 {
-                    (control as Button).BackgroundImage = (Image)bitmap;
-                    (control as Button).ForeColor = global.objmain.Get_btnForecolor();
+                    button.BackgroundImage = bitmap;
+                    button.ForeColor = global.objmain.Get_btnForecolor();
                 }
             }
             Bitmap image = new Bitmap(this.btnClose.Width, this.btnClose.Height);
-            using (Graphics graphics = Graphics.FromImage((Image)image))
+            using (Graphics graphics = Graphics.FromImage(image))
             {
                 Rectangle rect = new Rectangle(0, 0, image.Width, image.Height);
-                using (Brush brush = (Brush)new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.Red, Color.DarkRed, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.Red, Color.DarkRed, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
                     graphics.FillRectangle(brush, rect);
             }
-            this.btnClose.BackgroundImage = (Image)image;
+            this.btnClose.BackgroundImage = image;
             this.btnClose.ForeColor = Color.White;
         }
 
@@ -278,7 +278,7 @@ namespace SpaProject
         /// </summary>
         private void frmBilling_Load(object sender, EventArgs e)
         {
-            global.ResizeAllMdi((Form)this);
+            global.ResizeAllMdi(this);
             SqlCommand sqlCommand = new SqlCommand();
             // The array is sized from this count, so the next query must return the same set of
             // active rows or the index runs past the end.
@@ -305,7 +305,7 @@ namespace SpaProject
             else
                 this.dt.Enabled = false;
             this.ColorButton();
-            this.btnClear_Click((object)this, new EventArgs());
+            this.btnClear_Click(this, new EventArgs());
         }
 
         /// <summary>
@@ -356,17 +356,17 @@ namespace SpaProject
         private void btnClientHelp_Click(object sender, EventArgs e)
         {
             ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add((object)"a.ID");
-            arrayList1.Add((object)"a.GuestName");
-            arrayList1.Add((object)"a.Phone");
+            arrayList1.Add("a.ID");
+            arrayList1.Add("a.GuestName");
+            arrayList1.Add("a.Phone");
             ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add((object)"ID");
-            arrayList2.Add((object)"Guest Name");
-            arrayList2.Add((object)"Phone");
+            arrayList2.Add("ID");
+            arrayList2.Add("Guest Name");
+            arrayList2.Add("Phone");
             ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add((object)120);
-            arrayList3.Add((object)300);
-            arrayList3.Add((object)150);
+            arrayList3.Add(120);
+            arrayList3.Add(300);
+            arrayList3.Add(150);
             string str = "select " + Convert.ToChar(1).ToString() + "  from POS_Guest a where Flag='A' ";
             this.txtClientID.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
             if (!(this.txtClientID.Text != ""))
@@ -380,7 +380,7 @@ namespace SpaProject
         private void btnclientNew_Click(object sender, EventArgs e)
         {
             FrmClientCreate frmClientCreate = new FrmClientCreate();
-            int num = (int)frmClientCreate.ShowDialog();
+            frmClientCreate.ShowDialog();
             frmClientCreate.Dispose();
             this.txtClientID.Text = global.ClientID.ToString();
             this.fillClient();
@@ -435,19 +435,19 @@ namespace SpaProject
         {
             if (this.cboItem.Text == "")
             {
-                int num = (int)MessageBox.Show("Item Can't be Blank", "Item");
+                MessageBox.Show("Item Can't be Blank", "Item");
             }
             else if (this.cboTech.Text == "")
             {
-                int num = (int)MessageBox.Show("Technician Can't be Blank", "Technician");
+                MessageBox.Show("Technician Can't be Blank", "Technician");
             }
             else if (this.txtQty.Text == "")
             {
-                int num = (int)MessageBox.Show("Qty CAn't be Blank", "Qty");
+                MessageBox.Show("Qty CAn't be Blank", "Qty");
             }
             else if (this.txtRate.Text == "")
             {
-                int num = (int)MessageBox.Show("Rate Can't be Blank", "Rate");
+                MessageBox.Show("Rate Can't be Blank", "Rate");
             }
             else
             {
@@ -458,7 +458,7 @@ namespace SpaProject
                 // already listed is not merged; a second row is appended with the same SN.
                 int num1 = 0;
                 bool flag = false;
-                foreach (DataGridViewRow row in (IEnumerable)this.grd.Rows)
+                foreach (DataGridViewRow row in this.grd.Rows)
                 {
                     if (row.Cells[1].Value != null && this.cboItem.Text == row.Cells[2].Value.ToString())
                     {
@@ -500,7 +500,7 @@ namespace SpaProject
                 {
                     // Another item keeps the panel while a prepaid item is still listed.
                     bool prepaid = false;
-                    foreach (DataGridViewRow row in (IEnumerable)this.grd.Rows)
+                    foreach (DataGridViewRow row in this.grd.Rows)
                         if (row.Cells[1].Value != null && this.GetParamDataset("select ID from spa_Product_mst where ID=@id and CATID in(Select ID From SPA_Cat_MST where Group_Name='Prepaid')", new SqlParameter("@id", row.Cells[1].Value.ToString())).Tables[0].Rows.Count > 0) prepaid = true;
                     this.panelcard.Visible = prepaid;
                 }
@@ -544,7 +544,7 @@ namespace SpaProject
                     double oldsgst = 0.0;
                     double oldother = 0.0;
                     // Line amount is qty × rate before discount, e.g. 2 × 150 = "300.00".
-                    this.grd.Rows[index1].Cells[8].Value = (object)(Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[6].FormattedValue.ToString())).ToString("0.00");
+                    this.grd.Rows[index1].Cells[8].Value = (Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[6].FormattedValue.ToString())).ToString("0.00");
                     Subtotal += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString());
                     // Discount for the line is amount × Disc% / 100, e.g. 300 × 10 / 100 = 30.
                     num2 += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0;
@@ -553,7 +553,7 @@ namespace SpaProject
                     // CalculateTax gets the tax ID, the line amount and the discount amount. It
                     // returns records split by character 2, each holding name, tax and taxable
                     // fields split by character 1.
-                    str = global.objmain.CalculateTax(this.grd.Rows[index1].Cells[9].FormattedValue.ToString(), this.grd.Rows[index1].Cells[8].FormattedValue.ToString(), (Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0).ToString(), (List<string>)null);
+                    str = global.objmain.CalculateTax(this.grd.Rows[index1].Cells[9].FormattedValue.ToString(), this.grd.Rows[index1].Cells[8].FormattedValue.ToString(), (Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0).ToString(), null);
                     string[] strArray1 = str.Split(Convert.ToChar(2));
                     // Stops at Length − 2, so the last piece after the final record separator is
                     // not parsed.
@@ -580,9 +580,9 @@ namespace SpaProject
                             }
                         }
                     }
-                    this.grd.Rows[index1].Cells[11].Value = (object)oldcgst.ToString("0.00");
-                    this.grd.Rows[index1].Cells[12].Value = (object)oldsgst.ToString("0.00");
-                    this.grd.Rows[index1].Cells[13].Value = (object)oldother.ToString("0.00");
+                    this.grd.Rows[index1].Cells[11].Value = oldcgst.ToString("0.00");
+                    this.grd.Rows[index1].Cells[12].Value = oldsgst.ToString("0.00");
+                    this.grd.Rows[index1].Cells[13].Value = oldother.ToString("0.00");
                 }
             }
             this.txtSubTotal.Text = Subtotal.ToString("0.00");
@@ -659,7 +659,7 @@ namespace SpaProject
             if (this.cboPaymentMode.SelectedIndex == -1)
                 return;
             string str = "";
-            foreach (DataRow dataRow in this.GetParamDataset("Select Sett_Typ from POS_Settlement_Mst where Sett_Desc=@desc", new SqlParameter("@desc", this.cboPaymentMode.Text.ToString())).Tables[0].Rows)
+            foreach (DataRow dataRow in this.GetParamDataset("Select Sett_Typ from POS_Settlement_Mst where Sett_Desc=@desc", new SqlParameter("@desc", this.cboPaymentMode.Text)).Tables[0].Rows)
                 str = dataRow[0].ToString();
             if (str == "P")
             {
@@ -667,7 +667,7 @@ namespace SpaProject
                 DataSet dataset = this.GetParamDataset("Select card_No from Spa_Card_Mst where Client_ID=@clientid and Balance <>0", new SqlParameter("@clientid", this.txtClientID.Text));
                 this.cbocardno.ValueMember = "Card_No";
                 this.cbocardno.DisplayMember = "Card_No";
-                this.cbocardno.DataSource = (object)dataset.Tables[0];
+                this.cbocardno.DataSource = dataset.Tables[0];
                 this.cbocardno.SelectedIndex = -1;
             }
             else
@@ -707,11 +707,11 @@ namespace SpaProject
         {
             if (this.cboPaymentMode.Text == "")
             {
-                int num = (int)MessageBox.Show("Payment Mode Can't be Blank", "Payment Mode");
+                MessageBox.Show("Payment Mode Can't be Blank", "Payment Mode");
             }
             else if (this.txtpayamt.Text == "")
             {
-                int num = (int)MessageBox.Show("Payment Amount Can't be Blank", "Payment Amount");
+                MessageBox.Show("Payment Amount Can't be Blank", "Payment Amount");
             }
             else
             {
@@ -719,12 +719,12 @@ namespace SpaProject
                 {
                     if (this.cbocardno.Text == "")
                     {
-                        int num = (int)MessageBox.Show("Select Card No", "Card No");
+                        MessageBox.Show("Select Card No", "Card No");
                         return;
                     }
                     if (Convert.ToDouble(this.txtCardBalance.Text) < Convert.ToDouble(this.txtpayamt.Text))
                     {
-                        int num = (int)MessageBox.Show("Card Balance Not Sufficient", "Card Balance");
+                        MessageBox.Show("Card Balance Not Sufficient", "Card Balance");
                         return;
                     }
                 }
@@ -758,15 +758,15 @@ namespace SpaProject
         {
             if (this.txtClientID.Text == "")
             {
-                int num = (int)MessageBox.Show("Client Can't be Blank", "Client");
+                MessageBox.Show("Client Can't be Blank", "Client");
             }
             else if (this.txtClientName.Text == "")
             {
-                int num = (int)MessageBox.Show("Client Name Can't be Blank", "Client");
+                MessageBox.Show("Client Name Can't be Blank", "Client");
             }
             else if (this.grd.Rows.Count == 0 || this.grd.Rows[0].IsNewRow)
             {
-                int num = (int)MessageBox.Show("No Item Added", "Item");
+                MessageBox.Show("No Item Added", "Item");
             }
             else
             {
@@ -782,7 +782,7 @@ namespace SpaProject
                 // Paid rows, summed to the paisa, must equal the value shown in txtGrandTotal.
                 if (Math.Round(num1, 2) != Convert.ToDouble(this.txtGrandTotal.Text))
                 {
-                    int num2 = (int)MessageBox.Show("Bill Amount and Payment Amount Not Same");
+                    MessageBox.Show("Bill Amount and Payment Amount Not Same");
                 }
                 else
                 {
@@ -826,7 +826,7 @@ namespace SpaProject
                                         frmDiscountCard.txtDisc.Text = dataRow["disc"].ToString();
                                         frmDiscountCard.dtp.Value = this.dt.Value.AddDays(Convert.ToDouble(dataRow["Days"]));
                                         frmDiscountCard.refno = this.txtRefNo.Text;
-                                        int num2 = (int)frmDiscountCard.ShowDialog();
+                                        frmDiscountCard.ShowDialog();
                                         frmDiscountCard.Dispose();
                                     }
                                 }
@@ -851,24 +851,24 @@ namespace SpaProject
                             }
                             using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                             {
-                                sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
-                                sqlCommand.Parameters.AddWithValue("@slipno", (object)this.txtRefNo.Text.ToString());
-                                sqlCommand.Parameters.AddWithValue("@clientid", (object)this.txtClientID.Text);
+                                sqlCommand.Parameters.AddWithValue("@dt", this.dt.Value.ToString("yyyy/MM/dd"));
+                                sqlCommand.Parameters.AddWithValue("@slipno", this.txtRefNo.Text);
+                                sqlCommand.Parameters.AddWithValue("@clientid", this.txtClientID.Text);
                                 if (this.optService.Checked)
-                                    sqlCommand.Parameters.AddWithValue("@flag", (object)"S");
+                                    sqlCommand.Parameters.AddWithValue("@flag", "S");
                                 else
-                                    sqlCommand.Parameters.AddWithValue("@flag", (object)"P");
-                                sqlCommand.Parameters.AddWithValue("@status", (object)"P");
-                                sqlCommand.Parameters.AddWithValue("@userid", (object)global.objmain.GetUID());
-                                sqlCommand.Parameters.AddWithValue("@time", (object)DateTime.Now.ToString("HH:mm"));
-                                sqlCommand.Parameters.AddWithValue("@subtotal", (object)this.txtSubTotal.Text);
-                                sqlCommand.Parameters.AddWithValue("@discount", (object)this.txtDiscount.Text);
-                                sqlCommand.Parameters.AddWithValue("@cgst", (object)num2);
-                                sqlCommand.Parameters.AddWithValue("@sgst", (object)num3);
-                                sqlCommand.Parameters.AddWithValue("@roundoff", (object)(Convert.ToDouble(this.txtGrandTotal.Text) - Convert.ToDouble(this.txtSubTotal.Text) + Convert.ToDouble(this.txtDiscount.Text) - Convert.ToDouble(this.txtTaxes.Text)).ToString("0.00"));
-                                sqlCommand.Parameters.AddWithValue("@oth", (object)num4);
-                                sqlCommand.Parameters.AddWithValue("@Total", (object)Convert.ToDouble(this.txtGrandTotal.Text));
-                                sqlCommand.Parameters.AddWithValue("@BillNo", (object)this.txtRefNo.Text);
+                                    sqlCommand.Parameters.AddWithValue("@flag", "P");
+                                sqlCommand.Parameters.AddWithValue("@status", "P");
+                                sqlCommand.Parameters.AddWithValue("@userid", global.objmain.GetUID());
+                                sqlCommand.Parameters.AddWithValue("@time", DateTime.Now.ToString("HH:mm"));
+                                sqlCommand.Parameters.AddWithValue("@subtotal", this.txtSubTotal.Text);
+                                sqlCommand.Parameters.AddWithValue("@discount", this.txtDiscount.Text);
+                                sqlCommand.Parameters.AddWithValue("@cgst", num2);
+                                sqlCommand.Parameters.AddWithValue("@sgst", num3);
+                                sqlCommand.Parameters.AddWithValue("@roundoff", (Convert.ToDouble(this.txtGrandTotal.Text) - Convert.ToDouble(this.txtSubTotal.Text) + Convert.ToDouble(this.txtDiscount.Text) - Convert.ToDouble(this.txtTaxes.Text)).ToString("0.00"));
+                                sqlCommand.Parameters.AddWithValue("@oth", num4);
+                                sqlCommand.Parameters.AddWithValue("@Total", Convert.ToDouble(this.txtGrandTotal.Text));
+                                sqlCommand.Parameters.AddWithValue("@BillNo", this.txtRefNo.Text);
                                 sqlCommand.ExecuteNonQuery();
                             }
                             // A tax row is written only for codes whose taxable total is not zero.
@@ -879,11 +879,11 @@ namespace SpaProject
                                     cmdText = "insert into SPA_BILL_TAX(DT,Bill_No,TAXID,TAXABLE,TAX) values(@dt,@billno,@taxid,@taxable,@tax)";
                                     using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
-                                        sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
-                                        sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@taxid", (object)frmBillModify.m_strTax[index, 4]);
-                                        sqlCommand.Parameters.AddWithValue("@taxable", (object)frmBillModify.m_strTax[index, 2]);
-                                        sqlCommand.Parameters.AddWithValue("@tax", (object)frmBillModify.m_strTax[index, 1]);
+                                        sqlCommand.Parameters.AddWithValue("@dt", this.dt.Value.ToString("yyyy/MM/dd"));
+                                        sqlCommand.Parameters.AddWithValue("@billno", this.txtRefNo.Text);
+                                        sqlCommand.Parameters.AddWithValue("@taxid", frmBillModify.m_strTax[index, 4]);
+                                        sqlCommand.Parameters.AddWithValue("@taxable", frmBillModify.m_strTax[index, 2]);
+                                        sqlCommand.Parameters.AddWithValue("@tax", frmBillModify.m_strTax[index, 1]);
                                         sqlCommand.ExecuteNonQuery();
                                     }
                                 }
@@ -895,19 +895,19 @@ namespace SpaProject
                                     cmdText = "INSERT INTO SPA_BILL_TRN \r\n                            (DT, Bill_No, SN, ID, Qty, Rate, Disc, Amount,CGST,SGST,TECHNICIAN,Oth,TaxID)\r\n                            VALUES (@dt, @billno, @sn, @id, @qty, @rate, @disc, @amount,@cgst,@sgst,@technician,@oth,@taxid)";
                                     using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
-                                        sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
-                                        sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@sn", (object)this.grd.Rows[index].Cells[0].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@ID", (object)this.grd.Rows[index].Cells[1].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@qty", (object)this.grd.Rows[index].Cells[5].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@rate", (object)this.grd.Rows[index].Cells[6].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@disc", (object)this.grd.Rows[index].Cells[7].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@amount", (object)this.grd.Rows[index].Cells[8].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@cgst", (object)this.grd.Rows[index].Cells[11].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@sgst", (object)this.grd.Rows[index].Cells[12].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@technician", (object)this.grd.Rows[index].Cells[3].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@oth", (object)this.grd.Rows[index].Cells[13].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@taxid", (object)this.grd.Rows[index].Cells[9].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@dt", this.dt.Value.ToString("yyyy/MM/dd"));
+                                        sqlCommand.Parameters.AddWithValue("@billno", this.txtRefNo.Text);
+                                        sqlCommand.Parameters.AddWithValue("@sn", this.grd.Rows[index].Cells[0].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@ID", this.grd.Rows[index].Cells[1].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@qty", this.grd.Rows[index].Cells[5].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@rate", this.grd.Rows[index].Cells[6].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@disc", this.grd.Rows[index].Cells[7].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@amount", this.grd.Rows[index].Cells[8].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@cgst", this.grd.Rows[index].Cells[11].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@sgst", this.grd.Rows[index].Cells[12].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@technician", this.grd.Rows[index].Cells[3].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@oth", this.grd.Rows[index].Cells[13].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@taxid", this.grd.Rows[index].Cells[9].FormattedValue.ToString());
                                         sqlCommand.ExecuteNonQuery();
                                     }
                                 }
@@ -919,15 +919,15 @@ namespace SpaProject
                                     cmdText = "INSERT INTO SPA_REC_TRN \r\n                            (DT, Bill_No, SN, ID, Amount, cardNo, Remark)\r\n                            VALUES (@dt, @billno, @sn, @id, @amount, @cardno,@remark)";
                                     using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                     {
-                                        sqlCommand.Parameters.AddWithValue("@dt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
-                                        sqlCommand.Parameters.AddWithValue("@billno", (object)this.txtRefNo.Text.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@dt", this.dt.Value.ToString("yyyy/MM/dd"));
+                                        sqlCommand.Parameters.AddWithValue("@billno", this.txtRefNo.Text);
                                         // SN is the grid index + 1. The blank new-row entry is
                                         // last, so the numbers stay consecutive.
-                                        sqlCommand.Parameters.AddWithValue("@sn", (object)(index + 1));
-                                        sqlCommand.Parameters.AddWithValue("@ID", (object)this.grdPayment.Rows[index].Cells[0].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@amount", (object)this.grdPayment.Rows[index].Cells[2].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@cardNo", (object)this.grdPayment.Rows[index].Cells[3].FormattedValue.ToString());
-                                        sqlCommand.Parameters.AddWithValue("@remark", (object)"");
+                                        sqlCommand.Parameters.AddWithValue("@sn", (index + 1));
+                                        sqlCommand.Parameters.AddWithValue("@ID", this.grdPayment.Rows[index].Cells[0].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@amount", this.grdPayment.Rows[index].Cells[2].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@cardNo", this.grdPayment.Rows[index].Cells[3].FormattedValue.ToString());
+                                        sqlCommand.Parameters.AddWithValue("@remark", "");
                                         sqlCommand.ExecuteNonQuery();
                                     }
                                     // A non-empty card number marks a prepaid-card payment. It
@@ -955,12 +955,12 @@ namespace SpaProject
                                 cmdText = "Insert into Spa_Card_Mst(Card_No,DT,First,Balance,Client_ID,Ref_No) values(@cardno,@dtdt,@subtotal,@subtotal1,@clientid,@ref)";
                                 using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
                                 {
-                                    sqlCommand.Parameters.AddWithValue("@cardno", (object)this.txtCardNo.Text);
-                                    sqlCommand.Parameters.AddWithValue("@dtdt", (object)this.dt.Value.ToString("yyyy/MM/dd"));
-                                    sqlCommand.Parameters.AddWithValue("@subtotal", (object)this.txtSubTotal.Text);
-                                    sqlCommand.Parameters.AddWithValue("@subtotal1", (object)this.txtSubTotal.Text);
-                                    sqlCommand.Parameters.AddWithValue("@clientid", (object)this.txtClientID.Text);
-                                    sqlCommand.Parameters.AddWithValue("@ref", (object)this.txtRefNo.Text);
+                                    sqlCommand.Parameters.AddWithValue("@cardno", this.txtCardNo.Text);
+                                    sqlCommand.Parameters.AddWithValue("@dtdt", this.dt.Value.ToString("yyyy/MM/dd"));
+                                    sqlCommand.Parameters.AddWithValue("@subtotal", this.txtSubTotal.Text);
+                                    sqlCommand.Parameters.AddWithValue("@subtotal1", this.txtSubTotal.Text);
+                                    sqlCommand.Parameters.AddWithValue("@clientid", this.txtClientID.Text);
+                                    sqlCommand.Parameters.AddWithValue("@ref", this.txtRefNo.Text);
                                     sqlCommand.ExecuteNonQuery();
                                 }
                                 // What the card already paid on other bills stays spent.
@@ -973,7 +973,7 @@ namespace SpaProject
                         // reset.
                         BillPrint billPrint = new BillPrint();
                         billPrint.PrintBill(this.txtRefNo.Text, this.dt.Value);
-                        this.btnClear_Click((object)this, new EventArgs());
+                        this.btnClear_Click(this, new EventArgs());
                     }
                     catch (Exception ex)
                     {
@@ -981,7 +981,7 @@ namespace SpaProject
                         // save's deletes and writes; then its message is shown.
                         this.saveTransaction?.Connection?.Dispose();
                         this.saveTransaction = null;
-                        int num2 = (int)MessageBox.Show(ex.Message.ToString(), "Error");
+                        MessageBox.Show(ex.Message, "Error");
                     }
                 }
             }
@@ -1067,24 +1067,24 @@ namespace SpaProject
         private void btnRefHelp_Click(object sender, EventArgs e)
         {
             ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add((object)"a.Bill_No");
-            arrayList1.Add((object)"b.GuestName");
-            arrayList1.Add((object)"a.DT");
+            arrayList1.Add("a.Bill_No");
+            arrayList1.Add("b.GuestName");
+            arrayList1.Add("a.DT");
             ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add((object)"Bill No.");
-            arrayList2.Add((object)"Guest Name");
-            arrayList2.Add((object)"Bill Date");
+            arrayList2.Add("Bill No.");
+            arrayList2.Add("Guest Name");
+            arrayList2.Add("Bill Date");
             ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add((object)120);
-            arrayList3.Add((object)300);
-            arrayList3.Add((object)150);
+            arrayList3.Add(120);
+            arrayList3.Add(300);
+            arrayList3.Add(150);
             string str;
             if (this.optService.Checked)
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='S' and a.Status<>'C' ";
             else
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='P' and a.Status<>'C' ";
             // The bill shown before gives way to the chosen one.
-            this.btnClear_Click((object)this, new EventArgs());
+            this.btnClear_Click(this, new EventArgs());
             this.txtRefNo.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
             if (!(this.txtRefNo.Text != ""))
                 return;
@@ -1109,7 +1109,7 @@ namespace SpaProject
             if (e.KeyCode == Keys.Return)
                 this.cboItem.Focus();
             else if (e.KeyCode == Keys.F1)
-                this.btnClientHelp_Click((object)this, new EventArgs());
+                this.btnClientHelp_Click(this, new EventArgs());
         }
 
         private void cboItem_KeyDown(object sender, KeyEventArgs e)
@@ -1161,7 +1161,7 @@ namespace SpaProject
         {
             if (e.KeyCode != Keys.Return)
                 return;
-            this.btnAdd_Click((object)this, new EventArgs());
+            this.btnAdd_Click(this, new EventArgs());
         }
 
         private void cboPaymentMode_KeyDown(object sender, KeyEventArgs e)
@@ -1178,7 +1178,7 @@ namespace SpaProject
         {
             if (e.KeyCode != Keys.Return)
                 return;
-            this.btnPayAdd_Click((object)this, new EventArgs());
+            this.btnPayAdd_Click(this, new EventArgs());
         }
 
         /// <summary>
@@ -1223,13 +1223,13 @@ namespace SpaProject
             frmCardDiscount frmCardDiscount = new frmCardDiscount();
             frmCardDiscount.txtclientid.Text = this.txtClientID.Text;
             frmCardDiscount.txtClientName.Text = this.txtClientName.Text;
-            int num = (int)frmCardDiscount.ShowDialog();
+            frmCardDiscount.ShowDialog();
             string returnedValue = frmCardDiscount.ReturnedValue;
             frmCardDiscount.Dispose();
             if (string.IsNullOrEmpty(returnedValue))
                 return;
             for (int index = 0; index < this.grd.Rows.Count - 1; ++index)
-                this.grd.Rows[index].Cells[7].Value = (object)returnedValue;
+                this.grd.Rows[index].Cells[7].Value = returnedValue;
             this.showData();
         }
 
@@ -1242,7 +1242,7 @@ namespace SpaProject
             try
             {
                 using (System.Drawing.Drawing2D.LinearGradientBrush gradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, global.objmain.Get_FormBackColor1(), global.objmain.Get_FormBackColor2(), 90f))
-                    e.Graphics.FillRectangle((Brush)gradientBrush, this.ClientRectangle);
+                    e.Graphics.FillRectangle(gradientBrush, this.ClientRectangle);
             }
             catch
             {
