@@ -369,7 +369,7 @@ namespace SpaProject
             arrayList3.Add(150);
             string str = "select " + Convert.ToChar(1).ToString() + "  from POS_Guest a where Flag='A' ";
             this.txtClientID.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
-            if (!(this.txtClientID.Text != ""))
+            if (this.txtClientID.Text == "")
                 return;
             this.fillClient();
         }
@@ -677,7 +677,7 @@ namespace SpaProject
             // already paid pre-fills 97.00.
             for (int index = 0; index < this.grdPayment.Rows.Count - 1; ++index)
                 num += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue);
-            if (!(this.txtGrandTotal.Text != ""))
+            if (this.txtGrandTotal.Text == "")
                 return;
             this.txtpayamt.Text = (Convert.ToDouble(this.txtGrandTotal.Text) - num).ToString("0.00");
         }
@@ -687,14 +687,14 @@ namespace SpaProject
         /// </summary>
         private void txtQty_Leave(object sender, EventArgs e)
         {
-            if (!(this.txtQty.Text != "") || !(this.txtRate.Text != ""))
+            if (this.txtQty.Text == "" || this.txtRate.Text == "")
                 return;
             this.txtAmount.Text = (Convert.ToDouble(this.txtQty.Text) * Convert.ToDouble(this.txtRate.Text)).ToString("0.00");
         }
 
         private void txtRate_Leave(object sender, EventArgs e)
         {
-            if (!(this.txtQty.Text != "") || !(this.txtRate.Text != ""))
+            if (this.txtQty.Text == "" || this.txtRate.Text == "")
                 return;
             this.txtAmount.Text = (Convert.ToDouble(this.txtQty.Text) * Convert.ToDouble(this.txtRate.Text)).ToString("0.00");
         }
@@ -993,7 +993,7 @@ namespace SpaProject
         /// </summary>
         private void grd_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!(this.grd.Columns[e.ColumnIndex].HeaderText == "Delete") || !(this.grd.Rows[e.RowIndex].Cells[1].FormattedValue.ToString() != ""))
+            if (this.grd.Columns[e.ColumnIndex].HeaderText != "Delete" || this.grd.Rows[e.RowIndex].Cells[1].FormattedValue.ToString() == "")
                 return;
             this.grd.Rows.RemoveAt(e.RowIndex);
             this.showData();
@@ -1086,7 +1086,7 @@ namespace SpaProject
             // The bill shown before gives way to the chosen one.
             this.btnClear_Click(this, new EventArgs());
             this.txtRefNo.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
-            if (!(this.txtRefNo.Text != ""))
+            if (this.txtRefNo.Text == "")
                 return;
             this.filldata();
         }
@@ -1186,7 +1186,7 @@ namespace SpaProject
         /// </summary>
         private void grdPayment_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!(this.grdPayment.Columns[e.ColumnIndex].HeaderText == "Delete") || !(this.grdPayment.Rows[e.RowIndex].Cells[1].FormattedValue.ToString() != ""))
+            if (this.grdPayment.Columns[e.ColumnIndex].HeaderText != "Delete" || this.grdPayment.Rows[e.RowIndex].Cells[1].FormattedValue.ToString() == "")
                 return;
             this.grdPayment.Rows.RemoveAt(e.RowIndex);
         }
