@@ -962,8 +962,8 @@ namespace SpaProject
             this.Name = "frmBillModify";
             this.Text = "Bill Modify";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmBilling_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmBilling_Paint);
+            this.Load += new System.EventHandler(this.frmBillModify_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmBillModify_Paint);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

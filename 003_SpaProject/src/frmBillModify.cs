@@ -12,7 +12,7 @@ namespace SpaProject
     public partial class frmBillModify : Form
     {
         /// <summary>
-        /// One row per active tax code, sized in frmBilling_Load. Column 0 is the tax name, 1 the
+        /// One row per active tax code, sized in frmBillModify_Load. Column 0 is the tax name, 1 the
         /// running tax amount, 2 the running taxable amount, 3 the tax type ("0" or "1" pick the
         /// CGST or SGST cell, anything else goes to OTH), 4 the tax ID and 5 IS_Manual. The field
         /// is static, so every open instance of this form shares it.
@@ -276,23 +276,22 @@ namespace SpaProject
         /// Loads the active tax codes into m_strTax, fills the lookups, sets the bill date and
         /// resets the screen.
         /// </summary>
-        private void frmBilling_Load(object sender, EventArgs e)
+        private void frmBillModify_Load(object sender, EventArgs e)
         {
             global.ResizeAllMdi(this);
-            SqlCommand sqlCommand = new SqlCommand();
             // The array is sized from this count, so the next query must return the same set of
             // active rows or the index runs past the end.
             foreach (DataRow dataRow in global.GetDataset("Select count(*) from POS_TAXCODE where status='A'", "tbl").Tables[0].Rows)
                 this.taxcount = Convert.ToInt32(dataRow[0].ToString());
             frmBillModify.m_strTax = new string[this.taxcount, 6];
-            int num1 = 0;
+            int index = 0;
             foreach (DataRow dataRow in global.GetDataset("Select Taxname,TaxType,ID,IS_Manual from POS_TAXCODE where status='A'", "tbl").Tables[0].Rows)
             {
-                frmBillModify.m_strTax[num1, 0] = dataRow[0].ToString();
-                frmBillModify.m_strTax[num1, 3] = dataRow[1].ToString();
-                frmBillModify.m_strTax[num1, 4] = dataRow[2].ToString();
-                frmBillModify.m_strTax[num1, 5] = dataRow[3].ToString();
-                ++num1;
+                frmBillModify.m_strTax[index, 0] = dataRow[0].ToString();
+                frmBillModify.m_strTax[index, 3] = dataRow[1].ToString();
+                frmBillModify.m_strTax[index, 4] = dataRow[2].ToString();
+                frmBillModify.m_strTax[index, 5] = dataRow[3].ToString();
+                ++index;
             }
             this.fillservice();
             this.fillTechnician();
@@ -355,20 +354,20 @@ namespace SpaProject
 
         private void btnClientHelp_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add("a.ID");
-            arrayList1.Add("a.GuestName");
-            arrayList1.Add("a.Phone");
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("ID");
-            arrayList2.Add("Guest Name");
-            arrayList2.Add("Phone");
-            ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add(120);
-            arrayList3.Add(300);
-            arrayList3.Add(150);
+            ArrayList fields = new ArrayList();
+            fields.Add("a.ID");
+            fields.Add("a.GuestName");
+            fields.Add("a.Phone");
+            ArrayList labels = new ArrayList();
+            labels.Add("ID");
+            labels.Add("Guest Name");
+            labels.Add("Phone");
+            ArrayList widths = new ArrayList();
+            widths.Add(120);
+            widths.Add(300);
+            widths.Add(150);
             string str = "select " + Convert.ToChar(1).ToString() + "  from POS_Guest a where Flag='A' ";
-            this.txtClientID.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
+            this.txtClientID.Text = global.objmain.Help_MultiColumn(str, fields, labels, "Guest Help", 100, 300, widths);
             if (this.txtClientID.Text == "")
                 return;
             this.fillClient();
@@ -453,28 +452,24 @@ namespace SpaProject
             {
                 if (this.txtDisper.Text == "")
                     this.txtDisper.Text = "0";
-                // num1 ends as the SN of the first row with the same item name, or otherwise as
+                // sn ends as the SN of the first row with the same item name, or otherwise as
                 // the number of rows scanned, including the blank new-row entry. An item that is
                 // already listed is not merged; a second row is appended with the same SN.
-                int num1 = 0;
-                bool flag = false;
+                int sn = 0;
                 foreach (DataGridViewRow row in this.grd.Rows)
                 {
                     if (row.Cells[1].Value != null && this.cboItem.Text == row.Cells[2].Value.ToString())
                     {
-                        num1 = Convert.ToInt32(row.Cells[0].Value.ToString());
-                        flag = true;
+                        sn = Convert.ToInt32(row.Cells[0].Value.ToString());
                         break;
                     }
-                    ++num1;
+                    ++sn;
                 }
-                int num2 = num1;
-                int num3 = num2 != 0 ? num2 : 1;
                 // Column order: SN, item ID, name, technician ID, technician name, qty, rate, disc
                 // %, amount, tax ID. The tax ID comes from the last item read in cboItem_Leave.
                 string[] values = new string[10]
                 {
-                    num3.ToString(),
+                    (sn != 0 ? sn : 1).ToString(),
                     this.cboItem.SelectedValue.ToString(),
                     this.cboItem.Text,
                     this.cboTech.SelectedValue.ToString(),
@@ -517,17 +512,9 @@ namespace SpaProject
         public double showData()
         {
             double Subtotal = 0.0;
-            double num1 = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            SqlCommand sqlCommand = new SqlCommand();
-            ArrayList arrayList = new ArrayList();
+            double discount = 0.0;
             string str = "";
-            bool flag = false;
-            int num6 = 0;
-            double num7 = 0.0;
+            double taxes = 0.0;
             // Clears the running amount and taxable columns so totals are not added on top of an
             // earlier pass.
             for (int index = 0; index <= this.taxcount - 1; ++index)
@@ -547,36 +534,34 @@ namespace SpaProject
                     this.grd.Rows[index1].Cells[8].Value = (Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[6].FormattedValue.ToString())).ToString("0.00");
                     Subtotal += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString());
                     // Discount for the line is amount × Disc% / 100, e.g. 300 × 10 / 100 = 30.
-                    num2 += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0;
-                    num4 += Convert.ToDouble(this.grd.Rows[index1].Cells[6].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[5].FormattedValue.ToString());
-                    bool flag1 = false;
+                    discount += Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0;
                     // CalculateTax gets the tax ID, the line amount and the discount amount. It
                     // returns records split by character 2, each holding name, tax and taxable
                     // fields split by character 1.
                     str = global.objmain.CalculateTax(this.grd.Rows[index1].Cells[9].FormattedValue.ToString(), this.grd.Rows[index1].Cells[8].FormattedValue.ToString(), (Convert.ToDouble(this.grd.Rows[index1].Cells[8].FormattedValue.ToString()) * Convert.ToDouble(this.grd.Rows[index1].Cells[7].FormattedValue.ToString()) / 100.0).ToString(), null);
-                    string[] strArray1 = str.Split(Convert.ToChar(2));
+                    string[] taxRecords = str.Split(Convert.ToChar(2));
                     // Stops at Length − 2, so the last piece after the final record separator is
                     // not parsed.
-                    for (int index2 = 0; index2 <= strArray1.Length - 2; ++index2)
+                    for (int index2 = 0; index2 <= taxRecords.Length - 2; ++index2)
                     {
-                        string[] strArray2 = strArray1[index2].Split(Convert.ToChar(1));
+                        string[] taxFields = taxRecords[index2].Split(Convert.ToChar(1));
                         for (int index3 = 0; index3 <= this.taxcount - 1; ++index3)
                         {
                             // A returned tax is matched to m_strTax by name. A name with no active
                             // tax code adds nothing to the totals.
-                            if (strArray2[1] != null && strArray2[0].ToString() == frmBillModify.m_strTax[index3, 0])
+                            if (taxFields[1] != null && taxFields[0] == frmBillModify.m_strTax[index3, 0])
                             {
-                                frmBillModify.m_strTax[index3, 1] = (Convert.ToDouble(frmBillModify.m_strTax[index3, 1]) + Convert.ToDouble(strArray2[1])).ToString("0.00");
-                                frmBillModify.m_strTax[index3, 2] = (Convert.ToDouble(frmBillModify.m_strTax[index3, 2]) + Convert.ToDouble(strArray2[2])).ToString("0.00");
+                                frmBillModify.m_strTax[index3, 1] = (Convert.ToDouble(frmBillModify.m_strTax[index3, 1]) + Convert.ToDouble(taxFields[1])).ToString("0.00");
+                                frmBillModify.m_strTax[index3, 2] = (Convert.ToDouble(frmBillModify.m_strTax[index3, 2]) + Convert.ToDouble(taxFields[2])).ToString("0.00");
                                 // Each type cell keeps only the last matching tax of that type for
-                                // the row, while num7 adds up every matched tax.
-                                if (frmBillModify.m_strTax[index3, 3].ToString() == "0")
-                                    oldcgst = Convert.ToDouble(strArray2[1]);
-                                else if (frmBillModify.m_strTax[index3, 3].ToString() == "1")
-                                    oldsgst = Convert.ToDouble(strArray2[1]);
+                                // the row, while taxes adds up every matched tax.
+                                if (frmBillModify.m_strTax[index3, 3] == "0")
+                                    oldcgst = Convert.ToDouble(taxFields[1]);
+                                else if (frmBillModify.m_strTax[index3, 3] == "1")
+                                    oldsgst = Convert.ToDouble(taxFields[1]);
                                 else
-                                    oldother = Convert.ToDouble(strArray2[1]);
-                                num7 += Convert.ToDouble(strArray2[1]);
+                                    oldother = Convert.ToDouble(taxFields[1]);
+                                taxes += Convert.ToDouble(taxFields[1]);
                             }
                         }
                     }
@@ -586,12 +571,12 @@ namespace SpaProject
                 }
             }
             this.txtSubTotal.Text = Subtotal.ToString("0.00");
-            this.txtDiscount.Text = num2.ToString("0.00");
-            this.txtTaxes.Text = num7.ToString("0.00");
+            this.txtDiscount.Text = discount.ToString("0.00");
+            this.txtTaxes.Text = taxes.ToString("0.00");
             // Grand total is GetRoundOff(subtotal + taxes − discount), e.g. 300 + 27 − 30 = 297
             // before rounding.
-            this.txtGrandTotal.Text = global.objmain.GetRoundOff(Subtotal + num7 - num2).ToString("0.00");
-            return global.objmain.GetRoundOff(Subtotal + num7 - num2);
+            this.txtGrandTotal.Text = global.objmain.GetRoundOff(Subtotal + taxes - discount).ToString("0.00");
+            return global.objmain.GetRoundOff(Subtotal + taxes - discount);
         }
 
         /// <summary>
@@ -672,14 +657,14 @@ namespace SpaProject
             }
             else
                 this.panelcardbalance.Visible = false;
-            double num = 0.0;
+            double paid = 0.0;
             // Count − 1 leaves out the blank new-row entry. Example: grand total 297 with 200
             // already paid pre-fills 97.00.
             for (int index = 0; index < this.grdPayment.Rows.Count - 1; ++index)
-                num += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue);
+                paid += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue);
             if (this.txtGrandTotal.Text == "")
                 return;
-            this.txtpayamt.Text = (Convert.ToDouble(this.txtGrandTotal.Text) - num).ToString("0.00");
+            this.txtpayamt.Text = (Convert.ToDouble(this.txtGrandTotal.Text) - paid).ToString("0.00");
         }
 
         /// <summary>
@@ -773,14 +758,14 @@ namespace SpaProject
                 // Recomputes totals and the hidden tax cells from the grid, so the values saved
                 // below match the rows as they are now.
                 this.showData();
-                double num1 = 0.0;
+                double paid = 0.0;
                 for (int index = 0; index <= this.grdPayment.Rows.Count - 1; ++index)
                 {
                     if (this.grdPayment.Rows[index].Cells[1].FormattedValue.ToString() != "")
-                        num1 += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue.ToString());
+                        paid += Convert.ToDouble(this.grdPayment.Rows[index].Cells[2].FormattedValue.ToString());
                 }
                 // Paid rows, summed to the paisa, must equal the value shown in txtGrandTotal.
-                if (Math.Round(num1, 2) != Convert.ToDouble(this.txtGrandTotal.Text))
+                if (Math.Round(paid, 2) != Convert.ToDouble(this.txtGrandTotal.Text))
                 {
                     MessageBox.Show("Bill Amount and Payment Amount Not Same");
                 }
@@ -837,16 +822,16 @@ namespace SpaProject
                             string cmdText = "INSERT INTO SPA_BILL_MST \r\n                          (DT, Bill_No, Flag, Status, UserID, Time, Sub_Total, Discount,CGST,SGST,Roundoff,Total,Client_ID,OTH)\r\n                          VALUES (@dt, @BillNo, @flag, @status, @userid, @time, @subtotal, @discount,@cgst,@sgst,@roundoff,@Total,@clientid,@Oth)";
                             // Sums the hidden per-line CGST, SGST and OTH cells for the master
                             // row. Rows without an item ID are skipped.
-                            double num2 = 0.0;
-                            double num3 = 0.0;
-                            double num4 = 0.0;
+                            double cgst = 0.0;
+                            double sgst = 0.0;
+                            double oth = 0.0;
                             for (int index = 0; index <= this.grd.Rows.Count - 1; ++index)
                             {
                                 if (this.grd.Rows[index].Cells[1].FormattedValue.ToString() != "")
                                 {
-                                    num2 += Convert.ToDouble(this.grd.Rows[index].Cells[11].FormattedValue.ToString());
-                                    num3 += Convert.ToDouble(this.grd.Rows[index].Cells[12].FormattedValue.ToString());
-                                    num4 += Convert.ToDouble(this.grd.Rows[index].Cells[13].FormattedValue.ToString());
+                                    cgst += Convert.ToDouble(this.grd.Rows[index].Cells[11].FormattedValue.ToString());
+                                    sgst += Convert.ToDouble(this.grd.Rows[index].Cells[12].FormattedValue.ToString());
+                                    oth += Convert.ToDouble(this.grd.Rows[index].Cells[13].FormattedValue.ToString());
                                 }
                             }
                             using (SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection, this.saveTransaction))
@@ -863,10 +848,10 @@ namespace SpaProject
                                 sqlCommand.Parameters.AddWithValue("@time", DateTime.Now.ToString("HH:mm"));
                                 sqlCommand.Parameters.AddWithValue("@subtotal", this.txtSubTotal.Text);
                                 sqlCommand.Parameters.AddWithValue("@discount", this.txtDiscount.Text);
-                                sqlCommand.Parameters.AddWithValue("@cgst", num2);
-                                sqlCommand.Parameters.AddWithValue("@sgst", num3);
+                                sqlCommand.Parameters.AddWithValue("@cgst", cgst);
+                                sqlCommand.Parameters.AddWithValue("@sgst", sgst);
                                 sqlCommand.Parameters.AddWithValue("@roundoff", (Convert.ToDouble(this.txtGrandTotal.Text) - Convert.ToDouble(this.txtSubTotal.Text) + Convert.ToDouble(this.txtDiscount.Text) - Convert.ToDouble(this.txtTaxes.Text)).ToString("0.00"));
-                                sqlCommand.Parameters.AddWithValue("@oth", num4);
+                                sqlCommand.Parameters.AddWithValue("@oth", oth);
                                 sqlCommand.Parameters.AddWithValue("@Total", Convert.ToDouble(this.txtGrandTotal.Text));
                                 sqlCommand.Parameters.AddWithValue("@BillNo", this.txtRefNo.Text);
                                 sqlCommand.ExecuteNonQuery();
@@ -1009,12 +994,12 @@ namespace SpaProject
         /// </summary>
         private void filldata()
         {
-            DataSet dataset1 = this.GetParamDataset("Select b.ID,c.Name as Item,b.Technician,e.Name as Beautician,b.Qty,b.Rate,b.Qty*b.Rate as Amount,b.Disc,b.TAXID,a.Client_ID,d.GuestName from SPA_BILL_MST a,SPA_Bill_TRN b, SPA_PRODUCT_MST c, POS_Guest d,Pos_Emp_Mst e where b.Technician=e.userid and  a.Bill_No=b.Bill_No and a.Client_ID=d.ID and b.ID=c.ID and a.Bill_No=@billno", new SqlParameter("@billno", this.txtRefNo.Text));
-            if (dataset1.Tables[0].Rows.Count > 0)
+            DataSet lines = this.GetParamDataset("Select b.ID,c.Name as Item,b.Technician,e.Name as Beautician,b.Qty,b.Rate,b.Qty*b.Rate as Amount,b.Disc,b.TAXID,a.Client_ID,d.GuestName from SPA_BILL_MST a,SPA_Bill_TRN b, SPA_PRODUCT_MST c, POS_Guest d,Pos_Emp_Mst e where b.Technician=e.userid and  a.Bill_No=b.Bill_No and a.Client_ID=d.ID and b.ID=c.ID and a.Bill_No=@billno", new SqlParameter("@billno", this.txtRefNo.Text));
+            if (lines.Tables[0].Rows.Count > 0)
             {
-                this.txtClientID.Text = dataset1.Tables[0].Rows[0]["Client_ID"].ToString();
-                this.txtClientName.Text = dataset1.Tables[0].Rows[0]["GuestName"].ToString();
-                foreach (DataRow row in dataset1.Tables[0].Rows)
+                this.txtClientID.Text = lines.Tables[0].Rows[0]["Client_ID"].ToString();
+                this.txtClientName.Text = lines.Tables[0].Rows[0]["GuestName"].ToString();
+                foreach (DataRow row in lines.Tables[0].Rows)
                 {
                     // SN is the row count before the add. After a cleared grid that count includes
                     // the blank new-row entry, so numbering starts at 1.
@@ -1035,8 +1020,8 @@ namespace SpaProject
                     this.grd.Rows.Add(values);
                 }
             }
-            DataSet dataset2 = this.GetParamDataset("select a.ID,b.Sett_Desc,a.Amount,a.cardno from Spa_Rec_trn a,Pos_Settlement_Mst b where a.ID=b.ID and Bill_No=@billno", new SqlParameter("@billno", this.txtRefNo.Text));
-            foreach (DataRow row in dataset2.Tables[0].Rows)
+            DataSet payments = this.GetParamDataset("select a.ID,b.Sett_Desc,a.Amount,a.cardno from Spa_Rec_trn a,Pos_Settlement_Mst b where a.ID=b.ID and Bill_No=@billno", new SqlParameter("@billno", this.txtRefNo.Text));
+            foreach (DataRow row in payments.Tables[0].Rows)
             {
                 string[] values = new string[5]
                 {
@@ -1066,18 +1051,18 @@ namespace SpaProject
         /// </summary>
         private void btnRefHelp_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add("a.Bill_No");
-            arrayList1.Add("b.GuestName");
-            arrayList1.Add("a.DT");
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("Bill No.");
-            arrayList2.Add("Guest Name");
-            arrayList2.Add("Bill Date");
-            ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add(120);
-            arrayList3.Add(300);
-            arrayList3.Add(150);
+            ArrayList fields = new ArrayList();
+            fields.Add("a.Bill_No");
+            fields.Add("b.GuestName");
+            fields.Add("a.DT");
+            ArrayList labels = new ArrayList();
+            labels.Add("Bill No.");
+            labels.Add("Guest Name");
+            labels.Add("Bill Date");
+            ArrayList widths = new ArrayList();
+            widths.Add(120);
+            widths.Add(300);
+            widths.Add(150);
             string str;
             if (this.optService.Checked)
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='S' and a.Status<>'C' ";
@@ -1085,7 +1070,7 @@ namespace SpaProject
                 str = "select " + Convert.ToChar(1).ToString() + "  from SPA_Bill_Mst a,POS_Guest b where a.Client_ID=b.ID and a.DT='" + this.dt.Value.ToString("yyyy/MM/dd") + "' and a.Flag='P' and a.Status<>'C' ";
             // The bill shown before gives way to the chosen one.
             this.btnClear_Click(this, new EventArgs());
-            this.txtRefNo.Text = global.objmain.Help_MultiColumn(str, arrayList1, arrayList2, "Guest Help", 100, 300, arrayList3);
+            this.txtRefNo.Text = global.objmain.Help_MultiColumn(str, fields, labels, "Guest Help", 100, 300, widths);
             if (this.txtRefNo.Text == "")
                 return;
             this.filldata();
@@ -1237,7 +1222,7 @@ namespace SpaProject
         /// Fills the form with a vertical gradient. Errors are ignored, such as when a zero-size
         /// client area makes the brush constructor throw.
         /// </summary>
-        private void frmBilling_Paint(object sender, PaintEventArgs e)
+        private void frmBillModify_Paint(object sender, PaintEventArgs e)
         {
             try
             {
