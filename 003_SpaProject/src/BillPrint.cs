@@ -80,7 +80,6 @@ namespace SpaProject
                 cr.SetDataSource(dtbl);
 
                 DataSet ds4 = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
-                string rptName = cr.Subreports[1].Name;
                 // Subreport indexes are fixed by the report layout: 0 is the company header, 1 the
                 // payments, 2 the taxes.
                 cr.Subreports[0].SetDataSource(ds4.Tables[0]);

@@ -438,8 +438,8 @@ namespace SpaProject
                                     for (int k = 0; k < i; k++)
                                     {
                                         if (grd.Rows[k].Cells[5].FormattedValue.ToString() == "" || grd.Rows[k].Cells[4].FormattedValue.ToString() != name) continue;
-                                        DateTime ks = Convert.ToDateTime(grd.Rows[k].Cells[5].FormattedValue.ToString());
-                                        if (Convert.ToDateTime(cbotime.Items[j].ToString()) < ks.AddMinutes(Convert.ToDouble(grd.Rows[k].Cells[6].FormattedValue.ToString())) && Convert.ToDateTime(et) > ks) taken = true;
+                                        DateTime placedStart = Convert.ToDateTime(grd.Rows[k].Cells[5].FormattedValue.ToString());
+                                        if (Convert.ToDateTime(cbotime.Items[j].ToString()) < placedStart.AddMinutes(Convert.ToDouble(grd.Rows[k].Cells[6].FormattedValue.ToString())) && Convert.ToDateTime(et) > placedStart) taken = true;
                                     }
                                     if (ds1.Tables[0].Rows.Count == 0 && !taken)
                                     {
