@@ -31,8 +31,8 @@ namespace SpaProject.Report
         {
             // Both pickers start on the application date, so showing the report without changing
             // them covers that single day.
-            dateTimePicker1.Value = @global.AppDate;
-            dateTimePicker2.Value = @global.AppDate;
+            dateTimePicker1.Value = global.AppDate;
+            dateTimePicker2.Value = global.AppDate;
             global.objmain.ColorButton(this, btnClose);
         }
 
@@ -48,7 +48,7 @@ namespace SpaProject.Report
             dt.Columns.Add("status", typeof(string));
             // Both ends of the range are inclusive; cancelled appointments are listed with their
             // status.
-            using (SqlConnection cn = new SqlConnection(@global.ConnString))
+            using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 SqlDataAdapter adp = new SqlDataAdapter("Select a.App_Date as appdate,a.App_No as appno,g.GuestName as clientname,p.Name as service,x.Qty as qty,x.Start_Time as starttime,case a.Status when 'O' then 'Open' when 'A' then 'Arrived' when 'C' then 'Cancelled' else a.Status end as status from SPA_APPOINTMENT_TRN x inner join SPA_APPOINTMENT a on x.App_No=a.App_No left join SPA_PRODUCT_MST p on x.ID=p.ID left join POS_Guest g on a.Client_ID=g.ID where a.App_Date>=@from and a.App_Date<=@to order by a.App_Date,x.Start_Time,a.App_No", cn);
                 adp.SelectCommand.Parameters.AddWithValue("@from", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
@@ -58,11 +58,11 @@ namespace SpaProject.Report
 
             ReportDocument crdocument = new SPA_APPOINTMENT_REPORT();
             crdocument.SetDataSource(dt);
-            DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+            DataSet ds_com = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
             crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);
             crdocument.DataDefinition.FormulaFields["header"].Text = "'Appointment Report  From " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " To " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
-            @global.objmain.showReportViewer(crdocument);
+            global.objmain.showReportViewer(crdocument);
         }
     }
 }

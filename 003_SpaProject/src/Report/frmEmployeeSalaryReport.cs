@@ -39,7 +39,7 @@ namespace SpaProject.Report
             dt.Columns.Add("name", typeof(string));
             dt.Columns.Add("basic", typeof(double));
             dt.Columns.Add("advance", typeof(double));
-            using (SqlConnection cn = new SqlConnection(@global.ConnString))
+            using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 SqlDataAdapter adp = new SqlDataAdapter("Select s.UID as userid,e.Name as name,s.Basic as basic,s.Advance as advance from SPA_EMP_SALARY s left join POS_EMP_MST e on s.UID=e.UserID order by e.Name,s.UID", cn);
                 adp.Fill(dt);
@@ -47,11 +47,11 @@ namespace SpaProject.Report
 
             ReportDocument crdocument = new SPA_EMP_SALARY();
             crdocument.SetDataSource(dt);
-            DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+            DataSet ds_com = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
             crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);
             crdocument.DataDefinition.FormulaFields["header"].Text = "'Employee Salary Report'";
-            @global.objmain.showReportViewer(crdocument);
+            global.objmain.showReportViewer(crdocument);
         }
     }
 }

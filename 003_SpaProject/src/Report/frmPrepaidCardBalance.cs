@@ -25,7 +25,7 @@ namespace SpaProject.Report
             {
                 // If building the gradient throws, the default background stays and the border is
                 // still drawn.
-                using (var brush = new LinearGradientBrush(ClientRectangle, @global.objmain.Get_FormBackColor1(), @global.objmain.Get_FormBackColor2(), 90f))
+                using (var brush = new LinearGradientBrush(ClientRectangle, global.objmain.Get_FormBackColor1(), global.objmain.Get_FormBackColor2(), 90f))
                 {
                     e.Graphics.FillRectangle(brush, ClientRectangle);
                 }
@@ -45,18 +45,18 @@ namespace SpaProject.Report
             {
                  // Any non-zero balance is listed, negative included. Cards with no matching guest
                  // row are dropped by the join.
-                 ds = @global.GetDataset("Select Card_No,Balance,GuestName from SPA_CARD_MST a, POS_Guest b where a.Client_ID=b.ID and Balance<>0 order by b.GuestName", "tbl");
+                 ds = global.GetDataset("Select Card_No,Balance,GuestName from SPA_CARD_MST a, POS_Guest b where a.Client_ID=b.ID and Balance<>0 order by b.GuestName", "tbl");
             }else if(optcardno.Checked==true)
-                 ds = @global.GetDataset("Select Card_No,Balance,GuestName from SPA_CARD_MST a, POS_Guest b where a.Client_ID=b.ID and Balance<>0 order by a.card_No", "tbl");
+                 ds = global.GetDataset("Select Card_No,Balance,GuestName from SPA_CARD_MST a, POS_Guest b where a.Client_ID=b.ID and Balance<>0 order by a.card_No", "tbl");
 
             ReportDocument crdocument = new SPA_PREPAID_CARD_BALANCE();
             crdocument.SetDataSource(ds);
-            DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+            DataSet ds_com = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
             crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);
             // The "as on" date is the application date, not the clock date.
-            crdocument.DataDefinition.FormulaFields["hd"].Text = "'Prepaid Card Balance Report as on Date " + @global.AppDate.ToString("dd/MM/yyyy") + "'";
-            @global.objmain.showReportViewer(crdocument);
+            crdocument.DataDefinition.FormulaFields["hd"].Text = "'Prepaid Card Balance Report as on Date " + global.AppDate.ToString("dd/MM/yyyy") + "'";
+            global.objmain.showReportViewer(crdocument);
         }
         private void ColorButton()
         {
@@ -64,7 +64,7 @@ namespace SpaProject.Report
             using (var grp = Graphics.FromImage(bmp))
             {
                 var rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-                using (var brush = new LinearGradientBrush(rect, @global.objmain.Get_btnbackcolor1(), @global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
+                using (var brush = new LinearGradientBrush(rect, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
                 {
                     grp.FillRectangle(brush, rect);
                 }
@@ -74,7 +74,7 @@ namespace SpaProject.Report
                 if (btn.Name != "btnclose")
                 {
                     btn.BackgroundImage = bmp;
-                    btn.ForeColor = @global.objmain.Get_btnForecolor();
+                    btn.ForeColor = global.objmain.Get_btnForecolor();
                 }
 
             }

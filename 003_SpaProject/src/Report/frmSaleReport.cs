@@ -30,8 +30,8 @@ namespace SpaProject.Report
         {
             // Both pickers start on the application date, so showing the report without changing
             // them covers that single day.
-            dateTimePicker1.Value = @global.AppDate;
-            dateTimePicker2.Value = @global.AppDate;
+            dateTimePicker1.Value = global.AppDate;
+            dateTimePicker2.Value = global.AppDate;
             global.objmain.ColorButton(this, btnClose);
         }
 
@@ -47,7 +47,7 @@ namespace SpaProject.Report
             dt.Columns.Add("disc", typeof(double));
             dt.Columns.Add("amount", typeof(double));
             // Both ends of the range are inclusive, and bills with status 'C' are left out.
-            using (SqlConnection cn = new SqlConnection(@global.ConnString))
+            using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 SqlDataAdapter adp = new SqlDataAdapter("Select a.DT as billdate,a.Bill_No as billno,g.GuestName as clientname,p.Name as item,x.Qty as qty,x.Rate as rate,x.Disc as disc,x.Amount as amount from SPA_BILL_TRN x inner join SPA_BILL_MST a on x.DT=a.DT and x.Bill_No=a.Bill_No left join SPA_PRODUCT_MST p on x.ID=p.ID left join POS_Guest g on a.Client_ID=g.ID where a.DT>=@from and a.DT<=@to and a.Status<>'C' order by a.DT,a.Bill_No,x.SN", cn);
                 adp.SelectCommand.Parameters.AddWithValue("@from", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
@@ -57,11 +57,11 @@ namespace SpaProject.Report
 
             ReportDocument crdocument = new SPA_SALE_REPORT();
             crdocument.SetDataSource(dt);
-            DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+            DataSet ds_com = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
             crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);
             crdocument.DataDefinition.FormulaFields["header"].Text = "'Sale Report  From " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " To " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
-            @global.objmain.showReportViewer(crdocument);
+            global.objmain.showReportViewer(crdocument);
         }
     }
 }

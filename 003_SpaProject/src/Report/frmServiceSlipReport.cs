@@ -30,8 +30,8 @@ namespace SpaProject.Report
         {
             // Both pickers start on the application date, so showing the report without changing
             // them covers that single day.
-            dateTimePicker1.Value = @global.AppDate;
-            dateTimePicker2.Value = @global.AppDate;
+            dateTimePicker1.Value = global.AppDate;
+            dateTimePicker2.Value = global.AppDate;
             global.objmain.ColorButton(this, btnClose);
         }
 
@@ -47,7 +47,7 @@ namespace SpaProject.Report
             dt.Columns.Add("rate", typeof(double));
             dt.Columns.Add("amount", typeof(double));
             // Both ends of the range are inclusive.
-            using (SqlConnection cn = new SqlConnection(@global.ConnString))
+            using (SqlConnection cn = new SqlConnection(global.ConnString))
             {
                 SqlDataAdapter adp = new SqlDataAdapter("Select m.DT as slipdate,m.SLIP_No as slipno,g.GuestName as clientname,p.Name as service,e.Name as technician,x.Qty as qty,x.Rate as rate,x.Qty*x.Rate as amount from SPA_SLIP_TRN x inner join SPA_SLIP_MST m on x.DT=m.DT and x.Slip_No=m.SLIP_No left join SPA_PRODUCT_MST p on x.ID=p.ID left join POS_EMP_MST e on x.TECHNICIAN=e.UserID left join POS_Guest g on m.CLIENT_ID=g.ID where m.DT>=@from and m.DT<=@to order by m.DT,m.SLIP_No,x.SN", cn);
                 adp.SelectCommand.Parameters.AddWithValue("@from", dateTimePicker1.Value.ToString("yyyy/MM/dd"));
@@ -57,11 +57,11 @@ namespace SpaProject.Report
 
             ReportDocument crdocument = new SPA_SERVICE_SLIP();
             crdocument.SetDataSource(dt);
-            DataSet ds_com = @global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+            DataSet ds_com = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
             // Subreport 0 receives the company name and address lines.
             crdocument.Subreports[0].SetDataSource(ds_com.Tables[0]);
             crdocument.DataDefinition.FormulaFields["header"].Text = "'Service Slip Report  From " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " To " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
-            @global.objmain.showReportViewer(crdocument);
+            global.objmain.showReportViewer(crdocument);
         }
     }
 }
